@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Elrevia.Vcl.Classes {
+
+  public class EWriteError : EFilerError {
+
+    static EWriteError()  {
+    // Runs Unit's class constructor first. RunClassConstructor does nothing if it has already run,
+    // so repeating this call is harmless.
+    RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+}
+
+    public EWriteError() { }
+
+    public EWriteError(string message) : base(message) { }
+
+    public EWriteError(string message, System.Exception innerException) : base(message, innerException) { }
+
+    [CLSCompliant(false)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class EWriteErrorMeta : EFilerError.dh {
+      public static EWriteErrorMeta Instance = new EWriteErrorMeta();
+      public EWriteErrorMeta() {
+        FInstanceTypeHandle  = typeof(EWriteError).TypeHandle ;
+        FClassParent = EFilerError.dh.zy  ;
+      }
+      static EWriteErrorMeta()
+      {
+        // Triggers EWriteError's static constructor, and through it Unit's, before any code can
+        // read Instance.
+        RuntimeHelpers.RunClassConstructor(typeof(EWriteError).TypeHandle);
+      }
+
+      public override object __n44d8890f883820620ec58307() { return new EWriteError(); }
+      public override object __n44d8890f883820620ec58307(string message) { return new EWriteError(message); }
+      public override object __n44d8890f883820620ec58307(string message, System.Exception innerException) { return new EWriteError(message, innerException); }
+    }
+  }
+}

@@ -1,0 +1,83 @@
+using Elrevia.Delphi;
+using Elrevia.Delphi.Units;
+using Elrevia.Vcl;
+using Elrevia.Vcl.Units;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Unit1.Units;
+
+namespace Unit1
+{
+	[TUnitName("Unit1")]
+	public class TForm1 : TForm
+	{
+		public TDataSource DataSource1;
+
+		public TDataSource DataSource2;
+
+		public TDBGrid DBGrid1;
+
+		public TDBGrid DBGrid2;
+
+		public TTable Table1;
+
+		public TTable Table2;
+
+		public TDBNavigator DBNavigator1;
+
+		public TLabel C;
+
+		public TLabel Label1;
+
+		[CLSCompliant(false), ComVisible(false)]
+		public class MetaClass : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		{
+			public MetaClass()
+			{
+				this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;
+				base.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+			}
+
+			static MetaClass()
+			{
+				// Assigning e before forcing TForm1's class constructor means the instance already
+				// exists when that constructor starts the unit initialization chain.
+				TForm1.MetaClass.e = new TForm1.MetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TForm1).TypeHandle);
+			}
+
+			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			{
+				return (object)new TForm1(AOwner);
+			}
+
+			/// <summary>
+			/// Forwards Dummy and i unchanged to the CreateNew constructor; both overrides return a
+			/// new TForm1 owned by AOwner.
+			/// </summary>
+			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((__n42ae3995bb5a27f8201ec102)0)][Optional] __n42ae3995bb5a27f8201ec102 i)
+			{
+				return (object)new TForm1(AOwner, Dummy, i);
+			}
+		}
+
+		static TForm1()
+		{
+			// Forces the unit's static setup, and through it every library unit it lists, before
+			// any TForm1 is built.
+			RuntimeHelpers.RunClassConstructor(typeof(Unit1.Units.Unit1).TypeHandle);
+		}
+
+		public TForm1(System.ComponentModel.Component AOwner)
+            : base(AOwner)
+		{
+		}
+
+		[Elrevia.Delphi.TIdentifier("CreateNew")]
+		public TForm1(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((__n42ae3995bb5a27f8201ec102)0)][Optional] __n42ae3995bb5a27f8201ec102 i)
+            : base(AOwner, Dummy, i)
+		{
+		}
+	}
+}

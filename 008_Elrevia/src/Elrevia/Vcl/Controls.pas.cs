@@ -1,0 +1,271 @@
+namespace Elrevia.Vcl
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using Elrevia.Delphi.System;
+    using Elrevia.Delphi;
+    using Elrevia.Vcl;
+    #region types
+
+    /// <summary>
+    /// Image list that republishes inherited drawing properties and the change event with
+    /// design-time defaults.
+    /// </summary>
+    [TUnitName("Elrevia.Vcl.Controls")]
+    public class TImageList: TDragImageList
+    {
+        /// <summary>
+        /// Default shown to the designer; values equal to it are not stored.
+        /// </summary>
+        [DefaultValue(536870911)]
+        [Browsable(true)]
+        public new TColor BlendColor
+        {
+            get
+            {
+                TColor Result;
+                Result = base.BlendColor;
+                return Result;
+            }
+            set
+            {
+                base.BlendColor = value;
+            }
+        }
+
+        #region properties
+
+        /// <summary>
+        /// Same default as BlendColor.
+        /// </summary>
+        [DefaultValue(536870911)]
+        [Browsable(true)]
+        public new TColor BkColor
+        {
+            get
+            {
+                TColor Result;
+                Result = base.BkColor;
+                return Result;
+            }
+            set
+            {
+                base.BkColor = value;
+            }
+        }
+
+        /// <summary>
+        /// Growth step used when the list must allocate more room.
+        /// </summary>
+        [DefaultValue(4)]
+        [Browsable(true)]
+        public new int AllocBy
+        {
+            get
+            {
+                int Result;
+                Result = base.AllocBy;
+                return Result;
+            }
+            set
+            {
+                base.AllocBy = value;
+            }
+        }
+
+        /// <summary>
+        /// Default given as the underlying enumeration ordinal.
+        /// </summary>
+        [Browsable(true)]
+        [DefaultValue((short)2)]
+        public new TDrawingStyle DrawingStyle
+        {
+            get
+            {
+                TDrawingStyle Result;
+                Result = base.DrawingStyle;
+                return Result;
+            }
+            set
+            {
+                base.DrawingStyle = value;
+            }
+        }
+
+        [DefaultValue(16)]
+        [Browsable(true)]
+        public new int Height
+        {
+            get
+            {
+                int Result;
+                Result = base.Height;
+                return Result;
+            }
+            set
+            {
+                base.Height = value;
+            }
+        }
+
+        [Browsable(true)]
+        [DefaultValue((short)0)]
+        public new TImageType ImageType
+        {
+            get
+            {
+                TImageType Result;
+                Result = base.ImageType;
+                return Result;
+            }
+            set
+            {
+                base.ImageType = value;
+            }
+        }
+
+        /// <summary>
+        /// Default -1 is how a true boolean is written here, so Masked defaults to true.
+        /// </summary>
+        [Browsable(true)]
+        [DefaultValue((short)(-1))]
+        public new bool Masked
+        {
+            get
+            {
+                bool Result;
+                Result = base.Masked;
+                return Result;
+            }
+            set
+            {
+                base.Masked = value;
+            }
+        }
+
+        /// <summary>
+        /// Accessor and event members are synchronized so handler changes from different threads do
+        /// not interleave.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public new TNotifyEvent get_OnChange()
+        {
+            TNotifyEvent Result;
+            Result = base.get_OnChange();
+            return Result;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public new void set_OnChange(TNotifyEvent Value)
+        {
+            base.set_OnChange(Value);
+        }
+
+        public new event TNotifyEvent OnChange
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                base.OnChange += value;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                base.OnChange -= value;
+            }
+        }
+
+        /// <summary>
+        /// Default off: the list owns its image handle.
+        /// </summary>
+        [Browsable(true)]
+        [DefaultValue((short)0)]
+        public new bool ShareImages
+        {
+            get
+            {
+                bool Result;
+                Result = base.ShareImages;
+                return Result;
+            }
+            set
+            {
+                base.ShareImages = value;
+            }
+        }
+
+        [Browsable(true)]
+        [DefaultValue(16)]
+        public new int Width
+        {
+            get
+            {
+                int Result;
+                Result = base.Width;
+                return Result;
+            }
+            set
+            {
+                base.Width = value;
+            }
+        }
+        #endregion
+
+        #region constructors
+
+        static TImageList()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Controls).TypeHandle);
+        }
+
+        public TImageList(Component AOwner): base(AOwner)
+        {
+        }
+
+        /// <summary>
+        /// Sized constructor; width and height are in pixels.
+        /// </summary>
+        [TIdentifier("CreateSize")]
+        public TImageList(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options): base(AWidth, AHeight, Options)
+        {
+        }
+        #endregion
+
+        #region RTTI marker class
+
+        [CLSCompliant(false)]
+        [ComVisible(false)]
+        public class ImageListFactory: TDragImageList.of
+        {
+
+            public static ImageListFactory SharedInstance;
+            public ImageListFactory()
+            {
+                FInstanceTypeHandle = typeof (TImageList).TypeHandle;
+                FClassParent = TDragImageList.of.aok;
+            }
+
+            static ImageListFactory()
+            {
+                SharedInstance = new ImageListFactory();
+                RuntimeHelpers.RunClassConstructor(typeof (TImageList).TypeHandle);
+            }
+
+            public override object __n44d8890f883820620ec58307(Component AOwner)
+            {
+                object Result = new TImageList(AOwner);
+                return Result;
+            }
+
+            public override object __nac2c6e581de7d46666fbfc87(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
+            {
+                object Result = new TImageList(AWidth, AHeight, Options);
+                return Result;
+            }
+        }
+        #endregion
+    }
+    #endregion
+}
