@@ -6,11 +6,6 @@ using Elrevia.Delphi.System;
 
 namespace DataSet1Unit 
 {
-namespace DataSet1 
-{
-public delegate void _TableRowChangeEventHandler(System.Object sender, _TableRowChangeEvent e);
-}
-
 public class Unit {
 
 /// <summary>

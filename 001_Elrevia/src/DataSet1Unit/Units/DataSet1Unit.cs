@@ -8,7 +8,7 @@ namespace DataSet1Unit.Units
         {
             // Runs the Elrevia.Delphi System unit's static constructor first, so runtime setup
             // precedes this unit's Initialize.
-            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Delphi.System.Unit).TypeHandle);
             Initialize();
         }
 

@@ -91,7 +91,7 @@ namespace localhost.webservice1
         /// through a virtual factory method.
         /// </summary>
         [CLSCompliant(false), ComVisible(false)]
-        public class TWebService1_ClassProps : Elrevia.Delphi.System.__na21253d601aa31a4612b438b
+        public class TWebService1_ClassProps : Elrevia.Delphi.System.TMetaClass
         {
             public static TWebService1_ClassProps Instance;
 

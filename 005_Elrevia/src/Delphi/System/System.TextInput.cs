@@ -6,7 +6,7 @@ namespace Elrevia.Delphi.System {
     public class TextInput {
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public class MetaTextInput : j {
+        public class MetaTextInput : TMetaClass {
             public static MetaTextInput Instance;
             /// <summary>
             /// Each metaclass records the type handle of TextInput as the type it describes.
@@ -24,16 +24,16 @@ namespace Elrevia.Delphi.System {
         public static Text Input;
         public void Free() => TObjectHelper.Free(this);
         [return: TAliasType(typeof(TClass))]
-        public j ClassType() => TObjectHelper.ClassType(this);
+        public TMetaClass ClassType() => TObjectHelper.ClassType(this);
         /// <summary>
         /// Class-level helpers take the metaclass as Self in place of an instance.
         /// </summary>
         public static string ClassName(MetaTextInput Self) => TObjectHelper.ClassName(Self);
         public static bool ClassNameIs(MetaTextInput Self, [In] string Name) => TObjectHelper.ClassNameIs(Self, Name);
         [return: TAliasType(typeof(TClass))]
-        public static j ClassParent(MetaTextInput Self) => TObjectHelper.ClassParent(Self);
+        public static TMetaClass ClassParent(MetaTextInput Self) => TObjectHelper.ClassParent(Self);
         public static global::System.Type ClassInfo(MetaTextInput Self) => TObjectHelper.ClassInfo(Self);
-        public static bool InheritsFrom(MetaTextInput Self, j AClass) => TObjectHelper.InheritsFrom(Self, AClass);
+        public static bool InheritsFrom(MetaTextInput Self, TMetaClass AClass) => TObjectHelper.InheritsFrom(Self, AClass);
         public object FieldAddress([In] string AName) => TObjectHelper.FieldAddress(this, AName);
         public static global::System.Reflection.MemberInfo MethodAddress(MetaTextInput Self, [In] string AName) => TObjectHelper.MethodAddress(Self, AName);
         public static string MethodName(MetaTextInput Self, global::System.Reflection.MemberInfo ACode) => TObjectHelper.MethodName(Self, ACode);

@@ -280,40 +280,6 @@ namespace Elrevia.Vcl.SysUtils
 	}
 }
 
-namespace Elrevia.Delphi.System
-{
-	[AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Module, AllowMultiple=true)]
-	public class RuntimeRequiredAttribute : Attribute
-	{
-		static RuntimeRequiredAttribute() 
-		{
-			RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
-		}
-		public RuntimeRequiredAttribute(Type AType)
-		{
-		}
-
-		[CLSCompliant(false), ComVisible(false)]
-		public class an : Elrevia.Delphi.System.j
-		{
-			static an() 
-			{
-				fc = new Elrevia.Delphi.System.RuntimeRequiredAttribute.an();
-				RuntimeHelpers.RunClassConstructor(typeof(RuntimeRequiredAttribute).TypeHandle);
-			}
-			public static Elrevia.Delphi.System.RuntimeRequiredAttribute.an fc;
-			public an()
-			{
-                FInstanceTypeHandle = typeof(RuntimeRequiredAttribute).TypeHandle;
-			}
-			public virtual Object __n44d8890f883820620ec58307(Type AType)
-			{
-				return ((Object)(new RuntimeRequiredAttribute(AType)));
-			}
-		}
-    }
-}
-
 namespace DataSet1Unit
 {
     [Serializable]
@@ -335,7 +301,7 @@ namespace DataSet1Unit
 			string ds_xmlSchema = (string) info.GetValue("XmlSchema", typeof(string));
 			// Restore the schema only when the serialized schema string is non-empty; with no
 			// schema, InitClass builds the fixed default layout instead.
-			if (Elrevia.Delphi.System.Unit.jy(ds_xmlSchema, null) != 0)
+			if (Elrevia.Delphi.System.Unit.CompareStrings(ds_xmlSchema, null) != 0)
 			{
 				DataSet dataSet = new DataSet();
 				XmlTextReader schemaReader = new XmlTextReader(new StringReader(ds_xmlSchema));
@@ -497,7 +463,7 @@ namespace DataSet1Unit
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class ao : Elrevia.Delphi.System.j
+		public class ao : Elrevia.Delphi.System.TMetaClass
 		{
 			static ao() 
 			{
@@ -535,7 +501,7 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class ce : Elrevia.Delphi.System.j
+			public class ce : Elrevia.Delphi.System.TMetaClass
 			{
 				static ce() 
 				{
@@ -591,7 +557,7 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class cf : Elrevia.Delphi.System.j
+			public class cf : Elrevia.Delphi.System.TMetaClass
 			{
 				static cf() 
 				{
@@ -633,14 +599,14 @@ namespace DataSet1Unit
 					try
 					{
 						string result = this[this.table_Table.DebitColumn] as string;
-						// Unit.gv is cleared on success and set to the exception on failure, so it
+						// Unit.LastException is cleared on success and set to the exception on failure, so it
 						// always reflects the outcome of the last typed read.
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -659,12 +625,12 @@ namespace DataSet1Unit
 					try
 					{
 						string result = this[this.table_Table.CreditColumn] as string;
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -685,12 +651,12 @@ namespace DataSet1Unit
 						// Unboxing DBNull to int throws InvalidCastException. Call IsMoneyNull
 						// first when the column may be empty.
 						int result = ((int) (this[this.table_Table.MoneyColumn]));
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -709,12 +675,12 @@ namespace DataSet1Unit
 					try
 					{
 						int result = ((int) (this[this.table_Table.PeriodColumn]));
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -735,12 +701,12 @@ namespace DataSet1Unit
 						// Rate is a double column; a DBNull value throws here, as it does for
 						// Money.
 						double result = ((double) (this[this.table_Table.RateColumn]));
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -759,12 +725,12 @@ namespace DataSet1Unit
 					try
 					{
 						double result = ((double) (this[this.table_Table.MonthlyPayColumn]));
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -783,12 +749,12 @@ namespace DataSet1Unit
 					try
 					{
 						string result = this[this.table_Table.MortgageColumn] as string;
-						Elrevia.Delphi.System.Unit.gv = null;
+						Elrevia.Delphi.System.Unit.LastException = null;
 						return result;
 					}
 					catch (InvalidCastException e)
 					{
-						Elrevia.Delphi.System.Unit.gv = e;
+						Elrevia.Delphi.System.Unit.LastException = e;
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
 				}
@@ -890,7 +856,7 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class cg : Elrevia.Delphi.System.j
+			public class cg : Elrevia.Delphi.System.TMetaClass
 			{
 				static cg() 
 				{
@@ -935,11 +901,11 @@ namespace DataSet1Unit
 					base.CaseSensitive = table.CaseSensitive;
 				}
 				// Locales are compared through their string names, not as CultureInfo objects.
-				if (Elrevia.Delphi.System.Unit.jy(table.Locale.ToString(), table.DataSet.Locale.ToString()) != 0)
+				if (Elrevia.Delphi.System.Unit.CompareStrings(table.Locale.ToString(), table.DataSet.Locale.ToString()) != 0)
 				{
 					base.Locale = table.Locale;
 				}
-				if (Elrevia.Delphi.System.Unit.jy(table.Namespace, table.DataSet.Namespace) != 0)
+				if (Elrevia.Delphi.System.Unit.CompareStrings(table.Namespace, table.DataSet.Namespace) != 0)
 				{
 					base.Namespace = table.Namespace;
 				}

@@ -62,7 +62,7 @@ namespace Elrevia.Vcl.SysUtils
 			{
 				result = null;
 			}
-			if (global::Elrevia.Delphi.System.Unit.jy(result, "") == 0)
+			if (global::Elrevia.Delphi.System.Unit.CompareStrings(result, "") == 0)
 			{
 				result = global::Elrevia.Delphi.System.Unit.gw(typeof(global::Elrevia.Vcl.SysConst.Unit), "Elrevia.Vcl.SysConst:SUnknown");
 			}
@@ -177,7 +177,7 @@ namespace Elrevia.Vcl.SysUtils
 			TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public global::Elrevia.Delphi.System.j ClassType()
+		public global::Elrevia.Delphi.System.TMetaClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -190,7 +190,7 @@ namespace Elrevia.Vcl.SysUtils
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public static global::Elrevia.Delphi.System.j ClassParent(TLanguages.MetaTLanguages Self)
+		public static global::Elrevia.Delphi.System.TMetaClass ClassParent(TLanguages.MetaTLanguages Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -198,7 +198,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(TLanguages.MetaTLanguages Self, global::Elrevia.Delphi.System.j AClass)
+		public static bool InheritsFrom(TLanguages.MetaTLanguages Self, global::Elrevia.Delphi.System.TMetaClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -224,7 +224,7 @@ namespace Elrevia.Vcl.SysUtils
 		}
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaTLanguages : global::Elrevia.Delphi.System.j
+		public class MetaTLanguages : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static TLanguages.MetaTLanguages Instance;
 			
@@ -319,7 +319,7 @@ namespace Elrevia.Vcl.SysUtils
 	[global::System.CLSCompliant(false)]
 	public class ExceptionHelper : TObjectHelper
 	{
-		internal static Exception CreateMsg(global::Elrevia.Delphi.System.j Self, [In] string Msg)
+		internal static Exception CreateMsg(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg)
 		{
 			Exception result;
 			ConstructorInfo C;
@@ -365,14 +365,14 @@ namespace Elrevia.Vcl.SysUtils
 			SetHelpContext(Self, AHelpContext);
 		}
 
-		public static Exception CreateFmt(global::Elrevia.Delphi.System.j Self, [In] string Msg, [In] params object[] Args)
+		public static Exception CreateFmt(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg, [In] params object[] Args)
 		{
 			Exception result;
 			result = CreateMsg(Self, Unit.Format(Msg, Args));
 			return result;
 		}
 
-		public static Exception CreateHelp(global::Elrevia.Delphi.System.j Self, [In] string Msg, int AHelpContext)
+		public static Exception CreateHelp(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg, int AHelpContext)
 		{
 			Exception result;
 			Exception E;
@@ -382,7 +382,7 @@ namespace Elrevia.Vcl.SysUtils
 			return result;
 		}
 
-		public static Exception CreateFmtHelp(global::Elrevia.Delphi.System.j Self, [In] string Msg, [In] object[] Args, int AHelpContext)
+		public static Exception CreateFmtHelp(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg, [In] object[] Args, int AHelpContext)
 		{
 			Exception result;
 			Exception E;
@@ -396,7 +396,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			int result;
 			PropertyInfo propInfo;
-			propInfo = TObjectHelper.ClassInfo(global::Elrevia.Delphi.System.Unit.io(Self)).GetProperty("HResult", BindingFlags.Instance | BindingFlags.NonPublic);
+			propInfo = TObjectHelper.ClassInfo(global::Elrevia.Delphi.System.Unit.TypeClassOf(Self)).GetProperty("HResult", BindingFlags.Instance | BindingFlags.NonPublic);
 			if (propInfo == null)
 			{
 				result = -1;
@@ -437,7 +437,7 @@ namespace Elrevia.Vcl.SysUtils
 		}
 		public Type GetOriginalType()
 		{
-			return typeof (global::Elrevia.Delphi.System.j);
+			return typeof (global::Elrevia.Delphi.System.TMetaClass);
 		}
 	}
 
@@ -476,7 +476,7 @@ namespace Elrevia.Vcl.SysUtils
 			TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public global::Elrevia.Delphi.System.j ClassType()
+		public global::Elrevia.Delphi.System.TMetaClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -489,7 +489,7 @@ namespace Elrevia.Vcl.SysUtils
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public static global::Elrevia.Delphi.System.j ClassParent(EOSError.MetaEOSError Self)
+		public static global::Elrevia.Delphi.System.TMetaClass ClassParent(EOSError.MetaEOSError Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -497,7 +497,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(EOSError.MetaEOSError Self, global::Elrevia.Delphi.System.j AClass)
+		public static bool InheritsFrom(EOSError.MetaEOSError Self, global::Elrevia.Delphi.System.TMetaClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -536,7 +536,7 @@ namespace Elrevia.Vcl.SysUtils
 		
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaEOSError : global::Elrevia.Delphi.System.j
+		public class MetaEOSError : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static EOSError.MetaEOSError Instance;
 			
@@ -587,7 +587,7 @@ namespace Elrevia.Vcl.SysUtils
 			TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public global::Elrevia.Delphi.System.j ClassType()
+		public global::Elrevia.Delphi.System.TMetaClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -600,7 +600,7 @@ namespace Elrevia.Vcl.SysUtils
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public static global::Elrevia.Delphi.System.j ClassParent(EAbort.MetaEAbort Self)
+		public static global::Elrevia.Delphi.System.TMetaClass ClassParent(EAbort.MetaEAbort Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -608,7 +608,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(EAbort.MetaEAbort Self, global::Elrevia.Delphi.System.j AClass)
+		public static bool InheritsFrom(EAbort.MetaEAbort Self, global::Elrevia.Delphi.System.TMetaClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -648,7 +648,7 @@ namespace Elrevia.Vcl.SysUtils
 		
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaEAbort : global::Elrevia.Delphi.System.j
+		public class MetaEAbort : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static EAbort.MetaEAbort Instance;
 			
@@ -734,7 +734,7 @@ namespace Elrevia.Vcl.SysUtils
 			TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public global::Elrevia.Delphi.System.j ClassType()
+		public global::Elrevia.Delphi.System.TMetaClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -747,7 +747,7 @@ namespace Elrevia.Vcl.SysUtils
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public static global::Elrevia.Delphi.System.j ClassParent(TMultiReadExclusiveWriteSynchronizer.MetaTMultiReadExclusiveWriteSynchronizer Self)
+		public static global::Elrevia.Delphi.System.TMetaClass ClassParent(TMultiReadExclusiveWriteSynchronizer.MetaTMultiReadExclusiveWriteSynchronizer Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -755,7 +755,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(TMultiReadExclusiveWriteSynchronizer.MetaTMultiReadExclusiveWriteSynchronizer Self, global::Elrevia.Delphi.System.j AClass)
+		public static bool InheritsFrom(TMultiReadExclusiveWriteSynchronizer.MetaTMultiReadExclusiveWriteSynchronizer Self, global::Elrevia.Delphi.System.TMetaClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -781,7 +781,7 @@ namespace Elrevia.Vcl.SysUtils
 		}
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaTMultiReadExclusiveWriteSynchronizer : global::Elrevia.Delphi.System.j
+		public class MetaTMultiReadExclusiveWriteSynchronizer : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static TMultiReadExclusiveWriteSynchronizer.MetaTMultiReadExclusiveWriteSynchronizer Instance;
 			
@@ -824,7 +824,7 @@ namespace Elrevia.Vcl.SysUtils
 			TObjectHelper.Free(this);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public global::Elrevia.Delphi.System.j ClassType()
+		public global::Elrevia.Delphi.System.TMetaClass ClassType()
 		{
 			return TObjectHelper.ClassType(this);
 		}
@@ -837,7 +837,7 @@ namespace Elrevia.Vcl.SysUtils
 			return TObjectHelper.ClassNameIs(Self, Name);
 		}
 		[return: TAliasType(typeof (TClass))]
-		public static global::Elrevia.Delphi.System.j ClassParent(EExternal.MetaEExternal Self)
+		public static global::Elrevia.Delphi.System.TMetaClass ClassParent(EExternal.MetaEExternal Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
@@ -845,7 +845,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		public static bool InheritsFrom(EExternal.MetaEExternal Self, global::Elrevia.Delphi.System.j AClass)
+		public static bool InheritsFrom(EExternal.MetaEExternal Self, global::Elrevia.Delphi.System.TMetaClass AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
@@ -884,7 +884,7 @@ namespace Elrevia.Vcl.SysUtils
 		
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaEExternal : global::Elrevia.Delphi.System.j
+		public class MetaEExternal : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static EExternal.MetaEExternal Instance;
 			
@@ -1024,9 +1024,9 @@ namespace WebService1
 			}
 			catch (Exception Ex)
 			{
-				global::Elrevia.Delphi.System.Unit.gv = Ex;
+				global::Elrevia.Delphi.System.Unit.LastException = Ex;
 				result = Ex.Message;
-				global::Elrevia.Delphi.System.Unit.gv = null;
+				global::Elrevia.Delphi.System.Unit.LastException = null;
 			}
 			return result;
 		}
@@ -1066,7 +1066,7 @@ namespace WebService1
 		}
 		[ComVisible(false)]
 		[global::System.CLSCompliant(false)]
-		public class MetaTWebService1 : global::Elrevia.Delphi.System.j
+		public class MetaTWebService1 : global::Elrevia.Delphi.System.TMetaClass
 		{
 			public static TWebService1.MetaTWebService1 Instance;
 			

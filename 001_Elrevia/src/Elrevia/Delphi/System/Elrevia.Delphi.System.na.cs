@@ -128,7 +128,7 @@ public class TObjectHelper : Elrevia.Delphi.System.TClassHelperBase
     public static Elrevia.Delphi.System.TMetaClass ClassType(Object Self) 
     {
         // Maps the object's runtime type back to its metaclass through Unit.
-        return Elrevia.Delphi.System.Unit.TypeToClassOfMetaData(Elrevia.Delphi.System.TObjectHelper.ClassInfo(Elrevia.Delphi.System.Unit.GetClassOfObject(Self)).TypeHandle);
+        return Elrevia.Delphi.System.Unit.GetTypeClass(Elrevia.Delphi.System.TObjectHelper.ClassInfo(Elrevia.Delphi.System.Unit.TypeClassOf(Self)).TypeHandle);
     }
 
     /// <summary>
@@ -216,7 +216,7 @@ public class TObjectHelper : Elrevia.Delphi.System.TClassHelperBase
         string Result;
         // Returns the name only for a method declared directly on Self's instance type. An
         // inherited method, a null member or an empty name gives "".
-        if (ACode == null || Elrevia.Delphi.System.Unit.CompareStr(ACode.Name, "") == 0 || ACode.DeclaringType == null || !ACode.DeclaringType.Equals(Elrevia.Delphi.System.TObjectHelper.ClassInfo(Self)))
+        if (ACode == null || Elrevia.Delphi.System.Unit.CompareStrings(ACode.Name, "") == 0 || ACode.DeclaringType == null || !ACode.DeclaringType.Equals(Elrevia.Delphi.System.TObjectHelper.ClassInfo(Self)))
             Result = "";
         else 
             Result = ACode.Name;

@@ -10,6 +10,6 @@ public interface IProxySystemSupport
 /// <summary>
 /// Returns whether AName was found, with the member given in ACode.
 /// </summary>
-bool GetMethodAddress([TAliasType(typeof(TClass))] TTypeClass AClass, [In] string AName, out MemberInfo ACode);
+bool GetMethodAddress([TAliasType(typeof(TClass))] TMetaClass AClass, [In] string AName, out MemberInfo ACode);
 }
 }

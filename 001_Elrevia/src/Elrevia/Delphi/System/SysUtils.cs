@@ -39,6 +39,11 @@ public static object FinalObject = null;
 
 [ThreadStatic] public static object ThreadObject = null;
 
+/// <summary>
+/// The exception last caught by runtime code on this thread; code clears it again on success.
+/// </summary>
+[ThreadStatic] public static Exception LastException = null;
+
 public static TVCLFreeNotify VCLFreeNotify = null;
 
 public static TVCLGetClassName VCLGetClassName = null;
@@ -58,23 +63,23 @@ if (MetaTypeMap == null)
 /// <summary>
 /// Returns the cached metaclass for a type and builds and caches one on the first request.
 /// </summary>
-public static TTypeClass GetTypeClass(RuntimeTypeHandle ATypeHandle)
+public static TMetaClass GetTypeClass(RuntimeTypeHandle ATypeHandle)
 {
-TTypeClass Result;
+TMetaClass Result;
 Type LType;
 
 InitMetaTypeMap();
-Result = MetaTypeMap[ATypeHandle] as TTypeClass;
+Result = MetaTypeMap[ATypeHandle] as TMetaClass;
 if (Result == null)
 {
    Type LTypeHandle = Type.GetTypeFromHandle(ATypeHandle);
    LType = LTypeHandle;
    // A type that is not itself a metaclass looks for a nested "@Meta" type whose static
    // "@Instance" field holds its metaclass.
-   if (!LType.IsSubclassOf(typeof(TTypeClass)))
+   if (!LType.IsSubclassOf(typeof(TMetaClass)))
       LType = LType.GetNestedType("@Meta" + LType.Name, BindingFlags.Public | BindingFlags.NonPublic);
    if (LType != null)
-      Result = LType.GetField("@Instance").GetValue(null) as TTypeClass;
+      Result = LType.GetField("@Instance").GetValue(null) as TMetaClass;
    else
    {
       // With no nested metaclass, it recurses up the base chain and builds a new instance of the
@@ -82,21 +87,21 @@ if (Result == null)
       LType = LTypeHandle.BaseType;
       if (LType != null)
       {
-         TTypeClass LTypeClassInstance = GetTypeClass(LType.TypeHandle);
+         TMetaClass LTypeClassInstance = GetTypeClass(LType.TypeHandle);
          LType = LTypeClassInstance.GetType();
-         if (LType.IsSubclassOf(typeof(TTypeClass)))
+         if (LType.IsSubclassOf(typeof(TMetaClass)))
          {
             ConstructorInfo LConstructorInfo = LType.GetConstructor(Type.EmptyTypes);
             if (LConstructorInfo != null)
             {
-               Result = LConstructorInfo.Invoke(null) as TTypeClass;
+               Result = LConstructorInfo.Invoke(null) as TMetaClass;
                Result.SetInstanceType(ATypeHandle);
             }
          }
       }
       // Used when the base chain gives no usable metaclass, such as for a type with no base type.
       if (Result== null)
-         Result = new TTypeClass(ATypeHandle);
+         Result = new TMetaClass(ATypeHandle);
    }
    // Reached only on a cache miss, so Add does not meet an existing key.
    MetaTypeMap.Add(ATypeHandle, Result);
@@ -107,13 +112,13 @@ return Result;
 /// <summary>
 /// Null gives null, and a metaclass object is returned as itself rather than looked up.
 /// </summary>
-public static TTypeClass TypeClassOf(object Obj)
+public static TMetaClass TypeClassOf(object Obj)
 {
 if (Obj == null)
    return null;
 else
-   if (Obj is TTypeClass)
-      return Obj as TTypeClass;
+   if (Obj is TMetaClass)
+      return Obj as TMetaClass;
    else
       return GetTypeClass(Obj.GetType().TypeHandle);
 }
@@ -163,6 +168,21 @@ else
     return -1;
  else
     return 0;
+}
+
+/// <summary>
+/// A ShortString buffer holds its length in byte 0 and the characters after it.
+/// </summary>
+public static string kz(byte[] Data)
+{
+if (Data == null || Data.Length == 0)
+   return "";
+return AnsiEncoding.GetString(Data, 1, Math.Min(Data[0], Data.Length - 1));
+}
+
+public static string mb(byte[] Data, string AFormat, IFormatProvider AProvider)
+{
+return kz(Data).ToString(AProvider);
 }
 
 public static void Init()
