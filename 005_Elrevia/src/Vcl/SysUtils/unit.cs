@@ -396,7 +396,7 @@ namespace Elrevia.Vcl.SysUtils
 		{
 			int result;
 			PropertyInfo propInfo;
-			propInfo = TObjectHelper.ClassInfo(global::Elrevia.Delphi.System.Unit.TypeClassOf(Self)).GetProperty("HResult", BindingFlags.Instance | BindingFlags.NonPublic);
+			propInfo = TObjectHelper.ClassInfo(global::Elrevia.Delphi.System.Unit.TypeClassOf(Self)).GetProperty("HResult", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (propInfo == null)
 			{
 				result = -1;

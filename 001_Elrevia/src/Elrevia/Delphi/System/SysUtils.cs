@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using System.Resources;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
@@ -183,6 +184,16 @@ return AnsiEncoding.GetString(Data, 1, Math.Min(Data[0], Data.Length - 1));
 public static string mb(byte[] Data, string AFormat, IFormatProvider AProvider)
 {
 return kz(Data).ToString(AProvider);
+}
+
+/// <summary>
+/// A resource string by its key "Namespace:Name": Name in the resource set named after the
+/// namespace, in the assembly of AUnitType.
+/// </summary>
+public static string gw(Type AUnitType, string AKey)
+{
+int LColon = AKey.IndexOf(':');
+return new ResourceManager(AKey.Substring(0, LColon), AUnitType.Assembly).GetString(AKey.Substring(LColon + 1));
 }
 
 public static void Init()

@@ -14,19 +14,4 @@ namespace Elrevia.Vcl.Units
 		{
 		}
 	}
-
-	internal sealed class Windows
-	{
-		/// <summary>
-		/// The static constructor runs InitializeUnit once, on first use of the class.
-		/// </summary>
-		static Windows()
-		{
-			InitializeUnit();
-		}
-
-		internal static void InitializeUnit()
-		{
-		}
-	}
 }

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi.System;
+
+namespace Elrevia.Vcl.Classes
+{
+/// <summary>
+/// The Classes unit.
+/// </summary>
+public class Unit
+{
+}
+
+/// <summary>
+/// Base of the errors raised while reading or writing components.
+/// </summary>
+public class EFilerError : Exception
+{
+    static EFilerError()
+    {
+        RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    }
+
+    public EFilerError()
+    {
+    }
+
+    public EFilerError(string message) : base(message)
+    {
+    }
+
+    public EFilerError(string message, Exception innerException) : base(message, innerException)
+    {
+    }
+
+    [CLSCompliant(false), ComVisible(false)]
+    public class dh : TMetaClass
+    {
+        public static EFilerError.dh zy;
+
+        static dh()
+        {
+            zy = new EFilerError.dh();
+            RuntimeHelpers.RunClassConstructor(typeof(EFilerError).TypeHandle);
+        }
+
+        public dh()
+        {
+            FInstanceTypeHandle = typeof(EFilerError).TypeHandle;
+        }
+
+        public virtual object __n44d8890f883820620ec58307()
+        {
+            return new EFilerError();
+        }
+
+        public virtual object __n44d8890f883820620ec58307(string message)
+        {
+            return new EFilerError(message);
+        }
+
+        public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
+        {
+            return new EFilerError(message, innerException);
+        }
+    }
+}
+}

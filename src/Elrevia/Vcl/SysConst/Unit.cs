@@ -1,0 +1,10 @@
+namespace Elrevia.Vcl.SysConst
+{
+/// <summary>
+/// The SysConst unit. Its resource strings are the resource set Elrevia.Vcl.SysConst (SysConst.resx),
+/// read through Elrevia.Delphi.System.Unit.gw.
+/// </summary>
+public class Unit
+{
+}
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi.System;
+
+namespace Elrevia.Vcl.TypInfo
+{
+/// <summary>
+/// The TypInfo unit.
+/// </summary>
+public class Unit
+{
+}
+
+/// <summary>
+/// Base of the errors raised on a method property.
+/// </summary>
+public class EMethodPropertyError : Exception
+{
+    static EMethodPropertyError()
+    {
+        RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
+    }
+
+    public EMethodPropertyError()
+    {
+    }
+
+    public EMethodPropertyError(string message) : base(message)
+    {
+    }
+
+    public EMethodPropertyError(string message, Exception innerException) : base(message, innerException)
+    {
+    }
+
+    [CLSCompliant(false), ComVisible(false)]
+    public class eg : TMetaClass
+    {
+        public static EMethodPropertyError.eg aau;
+
+        static eg()
+        {
+            aau = new EMethodPropertyError.eg();
+            RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyError).TypeHandle);
+        }
+
+        public eg()
+        {
+            FInstanceTypeHandle = typeof(EMethodPropertyError).TypeHandle;
+        }
+
+        public virtual object __n44d8890f883820620ec58307()
+        {
+            return new EMethodPropertyError();
+        }
+
+        public virtual object __n44d8890f883820620ec58307(string message)
+        {
+            return new EMethodPropertyError(message);
+        }
+
+        public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
+        {
+            return new EMethodPropertyError(message, innerException);
+        }
+    }
+}
+}
