@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using Elrevia.Delphi.Units;
+using Elrevia.Delphi.System;
 using System.Windows.Forms;
 using Elrevia.Data.Provider;
 using Elrevia.Data.Common;
@@ -12,7 +12,7 @@ namespace WinForm1.Units
         {
             // Forces the shared runtime support unit's static constructor to run first, so its
             // setup is complete before this unit's initialisation.
-            RuntimeHelpers.RunClassConstructor(typeof(global::Elrevia.Delphi.Units.System).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::Elrevia.Delphi.System.Unit).TypeHandle);
             // Runs only after the support unit is initialised.
             ar();
         }
