@@ -63,6 +63,8 @@ namespace Hello
         [System.Runtime.InteropServices.ComVisible(false)]
         public class a : TForm.__n5b1e0a34e8ae09a62a0eb5a3
         {
+            public static TForm1.a e;
+
             public a()
             {
                 FInstanceTypeHandle = typeof(TForm1).TypeHandle;

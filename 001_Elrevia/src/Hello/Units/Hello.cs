@@ -1,4 +1,3 @@
-using Elrevia.Delphi.Units;
 using Elrevia.Vcl.Units;
 
 namespace Hello.Units

@@ -1,0 +1,4 @@
+object UnknownClassForm: TUnknownClassForm
+  object Thing1: TThing
+  end
+end
