@@ -62,6 +62,8 @@ public class TWinForm1 : System.Windows.Forms.Form
         DataSet11.DataSetName = "DataSet1";
         DataSet11.Locale = new System.Globalization.CultureInfo("zh-CN");
         DataSet11.Namespace = "http://www.changeme.now/DataSet1.xsd";
+        // DataSet1 is the ContractInfo set: the Employees rows leave its required ContractNo empty.
+        DataSet11.EnforceConstraints = false;
         // DataGrid1
         DataGrid1.DataMember = "Table";
         DataGrid1.DataSource = DataSet11;
@@ -112,6 +114,8 @@ public class TWinForm1 : System.Windows.Forms.Form
     private void TWinForm1_Load(object sender, System.EventArgs e)
     {
         SqlDataAdapter1.Fill(DataSet11.Tables[0]);
+        // Mono's DataView sends no reset after the Fill's EndLoadData, so the grid is told here.
+        ((CurrencyManager)BindingContext[DataSet11, "Table"]).Refresh();
     }
 
     private void SqlDataAdapter1_RowUpdated(object sender, System.Data.SqlClient.SqlRowUpdatedEventArgs e)
