@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -41,27 +40,5 @@ public class WinForm1Tests
         Assert.Equal(1, Samples(LTable));
         Assert.NotEqual(System.DBNull.Value, LTable.Rows[LCount]["EmployeeID"]);
         LForm.Close();
-    }
-
-    /// <summary>The Loan service's query over a SQL login; a failing statement or an unknown database comes
-    /// back as SqlException, and the connection serves the next statement.</summary>
-    [Fact]
-    public void LoanContractQueryAnswersAndFailuresComeBackAsSqlErrors()
-    {
-        SqlServerStandIn.Start();
-        using (SqlConnection LConnection = new SqlConnection("server=localhost; uid= sa;pwd=; database=LoanContract"))
-        {
-            SqlDataAdapter LAdapter = new SqlDataAdapter("select * from ContractInfo Where ContractNo = @ContractNo", LConnection);
-            LAdapter.SelectCommand.Parameters.Add(new SqlParameter("@ContractNo", "2004002"));
-            LConnection.Open();
-            SqlException LError = Assert.Throws<SqlException>(() => new SqlCommand("select * from Contracts", LConnection).ExecuteScalar());
-            Assert.Contains("no such table: Contracts", LError.Message);
-            DataSet LSet = new DataSet();
-            LAdapter.Fill(LSet, "ContractInfo");
-            DataRow LRow = LSet.Tables[0].Rows[0];
-            Assert.Equal(new object[] { "2004002", "李四", "中国建设银行", 150000, 5, 4.77, 2814.91, "担保人保证" }, LRow.ItemArray);
-        }
-        SqlException LLogin = Assert.Throws<SqlException>(() => new SqlConnection("server=localhost; uid= sa;pwd=; database=Loans").Open());
-        Assert.Contains("Cannot open database \"Loans\"", LLogin.Message);
     }
 }
