@@ -13,6 +13,7 @@ public class TControl : TComponent
     internal WinForms.Control FControl;
     internal TWinControl FParent;
     internal TFont FFont;
+    internal TPopupMenu FPopupMenu;
 
     public TControl(Component AOwner, WinForms.Control AControl) : base(AOwner)
     {
@@ -63,6 +64,22 @@ public class TControl : TComponent
             FParent = value;
             FControl.Parent = value == null ? null : value.FControl;
         }
+    }
+
+    public TPopupMenu PopupMenu
+    {
+        get { return FPopupMenu; }
+        set
+        {
+            FPopupMenu = value;
+            FControl.ContextMenuStrip = value == null ? null : value.FMenu;
+        }
+    }
+
+    internal override void SetParentComponent(TComponent AParent)
+    {
+        if (AParent is TWinControl)
+            Parent = (TWinControl)AParent;
     }
 
     protected override void Dispose(bool ADisposing)

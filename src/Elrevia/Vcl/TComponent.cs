@@ -49,6 +49,13 @@ public class TComponent : Component
     }
 
     /// <summary>
+    /// Puts the component inside AParent, the component that holds it in a view.
+    /// </summary>
+    internal virtual void SetParentComponent(TComponent AParent)
+    {
+    }
+
+    /// <summary>
     /// Frees the owned components, the last one first, and then leaves the owner's list.
     /// </summary>
     protected override void Dispose(bool ADisposing)

@@ -91,7 +91,7 @@ internal class TViewReader
     }
 
     /// <summary>
-    /// Creates the component owned by the form, puts a control on its enclosing control, and sets
+    /// Creates the component owned by the form, puts it inside its enclosing component, and sets
     /// the form's field of the same name.
     /// </summary>
     internal void ReadComponent(TComponent AParent, string AName, string AClassName)
@@ -101,8 +101,7 @@ internal class TViewReader
             throw new EReadError("Class " + AClassName + " of " + AName + " is unknown");
         TComponent LComponent = (TComponent)Activator.CreateInstance(LClass, new object[] { FRoot });
         LComponent.Name = AName;
-        if (LComponent is TControl && AParent is TWinControl)
-            ((TControl)LComponent).Parent = (TWinControl)AParent;
+        LComponent.SetParentComponent(AParent);
         FieldInfo LField = TObjectHelper.FieldAddress(FRoot, AName) as FieldInfo;
         if (LField != null)
             LField.SetValue(FRoot, LComponent);
