@@ -46,6 +46,14 @@ public class TCustomForm : TWinControl
         get { return FOnCreate; }
         set { FOnCreate = value; }
     }
+
+    /// <summary>
+    /// Closes the window; closing the main form ends Run.
+    /// </summary>
+    public void Close()
+    {
+        ((WinForms.Form)FControl).Close();
+    }
 }
 
 public class TForm : TCustomForm

@@ -24,7 +24,36 @@ public class TPopupMenu : TComponent
 }
 
 /// <summary>
-/// One command of a menu, or a submenu of the items that the view puts inside it.
+/// The menu bar of the form that holds it in its view.
+/// </summary>
+public class TMainMenu : TComponent
+{
+    internal WinForms.MenuStrip FMenu = new WinForms.MenuStrip();
+
+    public TMainMenu(Component AOwner) : base(AOwner)
+    {
+    }
+
+    internal override void SetParentComponent(TComponent AParent)
+    {
+        if (AParent is TCustomForm)
+        {
+            ((TCustomForm)AParent).FControl.Controls.Add(FMenu);
+            ((WinForms.Form)((TCustomForm)AParent).FControl).MainMenuStrip = FMenu;
+        }
+    }
+
+    protected override void Dispose(bool ADisposing)
+    {
+        base.Dispose(ADisposing);
+        if (ADisposing)
+            FMenu.Dispose();
+    }
+}
+
+/// <summary>
+/// One command of a menu, or a submenu of the items that the view puts inside it. Caption '-'
+/// makes it a separator line.
 /// </summary>
 public class TMenuItem : TComponent
 {
@@ -56,10 +85,13 @@ public class TMenuItem : TComponent
 
     internal override void SetParentComponent(TComponent AParent)
     {
+        WinForms.ToolStripItem LItem = FItem.Text == "-" ? (WinForms.ToolStripItem)new WinForms.ToolStripSeparator() : FItem;
         if (AParent is TMenuItem)
-            ((TMenuItem)AParent).FItem.DropDownItems.Add(FItem);
+            ((TMenuItem)AParent).FItem.DropDownItems.Add(LItem);
         else if (AParent is TPopupMenu)
-            ((TPopupMenu)AParent).FMenu.Items.Add(FItem);
+            ((TPopupMenu)AParent).FMenu.Items.Add(LItem);
+        else if (AParent is TMainMenu)
+            ((TMainMenu)AParent).FMenu.Items.Add(LItem);
     }
 
     protected override void Dispose(bool ADisposing)

@@ -91,8 +91,8 @@ internal class TViewReader
     }
 
     /// <summary>
-    /// Creates the component owned by the form, puts it inside its enclosing component, and sets
-    /// the form's field of the same name.
+    /// Creates the component owned by the form, sets the form's field of the same name, reads its
+    /// body, and then puts it inside its enclosing component.
     /// </summary>
     internal void ReadComponent(TComponent AParent, string AName, string AClassName)
     {
@@ -101,11 +101,11 @@ internal class TViewReader
             throw new EReadError("Class " + AClassName + " of " + AName + " is unknown");
         TComponent LComponent = (TComponent)Activator.CreateInstance(LClass, new object[] { FRoot });
         LComponent.Name = AName;
-        LComponent.SetParentComponent(AParent);
         FieldInfo LField = TObjectHelper.FieldAddress(FRoot, AName) as FieldInfo;
         if (LField != null)
             LField.SetValue(FRoot, LComponent);
         ReadBody(LComponent);
+        LComponent.SetParentComponent(AParent);
     }
 
     /// <summary>
