@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
-using static Elrevia.Vcl.Units.SysUtils;
-using static Elrevia.Vcl.Units.Graphics;
+using static Elrevia.Vcl.SysUtils.Unit;
+using static Elrevia.Vcl.Graphics.Unit;
 
 namespace Main
 {
@@ -400,6 +400,8 @@ namespace Main
 		/// </summary>
 		public class MainFormFactory : TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
+			public static MainFormFactory g;
+
 			static MainFormFactory()
 			{
 				g = new MainFormFactory();

@@ -1,6 +1,11 @@
+global using CreateSizeFlags = Elrevia.Vcl.ImageListOptions;
+
 using System;
 using System.ComponentModel;
+using System.Collections;
 using System.Drawing;
+using System.Runtime.InteropServices;
+using Elrevia.Delphi;
 using WinForms = System.Windows.Forms;
 
 namespace Elrevia.Vcl
@@ -173,6 +178,209 @@ public class TTimer : TComponent
         base.Dispose(ADisposing);
         if (ADisposing)
             FTimer.Dispose();
+    }
+}
+
+public enum TMouseButton
+{
+    mbLeft, mbRight, mbMiddle
+}
+
+/// <summary>
+/// A mouse button went down or up at (X, Y) in Sender.
+/// </summary>
+public delegate void TMouseEvent(object Sender, TMouseButton Button, TShiftState Shift, int X, int Y);
+
+/// <summary>
+/// The mouse moved to (X, Y) in Sender.
+/// </summary>
+public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
+
+/// <summary>
+/// Options of CreateSize; none are defined.
+/// </summary>
+public enum ImageListOptions
+{
+}
+
+public enum TDrawingStyle
+{
+    dsFocus, dsSelected, dsNormal, dsTransparent
+}
+
+public enum TImageType
+{
+    itImage, itMask
+}
+
+/// <summary>
+/// A list of images of one size, Width by Height (16 by 16 unless set), by index. OnChange
+/// fires when an image is added or replaced.
+/// </summary>
+public class TDragImageList : TComponent, IDisposable
+{
+    internal ArrayList FImages = new ArrayList();
+    internal int FWidth = 16;
+    internal int FHeight = 16;
+    internal int FAllocBy = 4;
+    internal TColor FBlendColor = TColor.clNone;
+    internal TColor FBkColor = TColor.clNone;
+    internal TDrawingStyle FDrawingStyle = TDrawingStyle.dsNormal;
+    internal TImageType FImageType = TImageType.itImage;
+    internal bool FMasked = true;
+    internal bool FShareImages;
+    internal TNotifyEvent FOnChange;
+    /// <summary>
+    /// Set once a subclass's Dispose has freed what it holds.
+    /// </summary>
+    protected bool Disposed_;
+
+    public TDragImageList(Component AOwner) : base(AOwner)
+    {
+    }
+
+    [TIdentifier("CreateSize")]
+    public TDragImageList(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options) : base(null)
+    {
+        FWidth = AWidth;
+        FHeight = AHeight;
+    }
+
+    public TColor BlendColor
+    {
+        get { return FBlendColor; }
+        set { FBlendColor = value; }
+    }
+
+    public TColor BkColor
+    {
+        get { return FBkColor; }
+        set { FBkColor = value; }
+    }
+
+    public int AllocBy
+    {
+        get { return FAllocBy; }
+        set { FAllocBy = value; }
+    }
+
+    public TDrawingStyle DrawingStyle
+    {
+        get { return FDrawingStyle; }
+        set { FDrawingStyle = value; }
+    }
+
+    public int Width
+    {
+        get { return FWidth; }
+        set { FWidth = value; }
+    }
+
+    public int Height
+    {
+        get { return FHeight; }
+        set { FHeight = value; }
+    }
+
+    public TImageType ImageType
+    {
+        get { return FImageType; }
+        set { FImageType = value; }
+    }
+
+    public bool Masked
+    {
+        get { return FMasked; }
+        set { FMasked = value; }
+    }
+
+    public bool ShareImages
+    {
+        get { return FShareImages; }
+        set { FShareImages = value; }
+    }
+
+    public TNotifyEvent get_OnChange()
+    {
+        return FOnChange;
+    }
+
+    public void set_OnChange(TNotifyEvent Value)
+    {
+        FOnChange = Value;
+    }
+
+    public event TNotifyEvent OnChange
+    {
+        add { FOnChange += value; }
+        remove { FOnChange -= value; }
+    }
+
+    /// <summary>
+    /// Appends Image, or a blank image when it is null, and returns its index. Where Mask is
+    /// white the image is transparent.
+    /// </summary>
+    public int Add(TBitmap Image, TBitmap Mask)
+    {
+        Bitmap LImage = Image == null ? new Bitmap(FWidth, FHeight) : new Bitmap(Image.FCanvas.FBitmap);
+        if (Mask != null)
+            for (int X = 0; X < Math.Min(LImage.Width, Mask.Width); X++)
+                for (int Y = 0; Y < Math.Min(LImage.Height, Mask.Height); Y++)
+                    if (Mask.FCanvas.FBitmap.GetPixel(X, Y).ToArgb() == Color.White.ToArgb())
+                        LImage.SetPixel(X, Y, Color.Transparent);
+        FImages.Add(LImage);
+        Change();
+        return FImages.Count - 1;
+    }
+
+    /// <summary>
+    /// Puts NewImage in place of the image at Index, transparent where it has MaskColor.
+    /// </summary>
+    public void ReplaceMasked(int Index, TBitmap NewImage, TColor MaskColor)
+    {
+        Bitmap LImage = new Bitmap(NewImage.FCanvas.FBitmap);
+        LImage.MakeTransparent(TBrush.ToColor(MaskColor));
+        FImages[Index] = LImage;
+        Change();
+    }
+
+    internal void Change()
+    {
+        if (FOnChange != null)
+            FOnChange(this);
+    }
+
+    /// <summary>
+    /// Frees the list; Free comes here too, and a subclass that holds more overrides it.
+    /// </summary>
+    public new virtual void Dispose()
+    {
+        base.Dispose();
+    }
+
+    /// <summary>
+    /// Class reference of an image list: Create is __n44d8.., CreateSize is __nac2c...
+    /// </summary>
+    [CLSCompliant(false)]
+    [ComVisible(false)]
+    public class of : TComponent.MetaTComponent
+    {
+        public static of aok = new of();
+
+        public of()
+        {
+            FInstanceTypeHandle = typeof(TDragImageList).TypeHandle;
+        }
+
+        public override object __n44d8890f883820620ec58307(Component AOwner)
+        {
+            return new TDragImageList(AOwner);
+        }
+
+        public virtual object __nac2c6e581de7d46666fbfc87(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
+        {
+            return new TDragImageList(AWidth, AHeight, Options);
+        }
     }
 }
 }

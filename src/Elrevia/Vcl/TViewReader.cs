@@ -14,7 +14,8 @@ namespace Elrevia.Vcl
 /// form type's own assembly, plain UTF-8 text. A line is "object Name: TClass", "end" or
 /// "Property = Value"; Property may be a path such as Font.Size, and Value a number, a 'string'
 /// ('' for a quote) or a name: True or False, an enum value, the form's handler for an event, or
-/// a component of the form, looked up once the whole view is read.
+/// a component of the form, looked up once the whole view is read. A collection's items come as
+/// "Property = &lt;", then "item", its properties and "end" for each, the last "end" written "end&gt;".
 /// </summary>
 internal class TViewReader
 {
@@ -86,7 +87,7 @@ internal class TViewReader
             if (ReadObjectLine(LLine, out LName, out LClassName))
                 ReadComponent(AComponent, LName, LClassName);
             else
-                ReadProperty(AComponent, LLine);
+                ReadProperty(AComponent, AComponent, LLine);
         }
     }
 
@@ -120,14 +121,14 @@ internal class TViewReader
         return LType != null && LType.IsSubclassOf(typeof(TComponent)) ? LType : null;
     }
 
-    internal void ReadProperty(TComponent AComponent, string ALine)
+    internal void ReadProperty(TComponent AComponent, object AInstance, string ALine)
     {
         int LEquals = ALine.IndexOf('=');
         if (LEquals < 0)
             throw new EReadError("Line \"" + ALine + "\" of " + AComponent.Name + " is no property");
         string LPath = ALine.Substring(0, LEquals).Trim();
         string LValue = ALine.Substring(LEquals + 1).Trim();
-        object LInstance = AComponent;
+        object LInstance = AInstance;
         PropertyInfo LProperty = null;
         foreach (string LName in LPath.Split('.'))
         {
@@ -136,6 +137,11 @@ internal class TViewReader
             LProperty = FindProperty(LInstance.GetType(), LName);
             if (LProperty == null)
                 throw new EReadError("Property " + LPath + " of " + AComponent.Name + " is unknown");
+        }
+        if (LValue == "<")
+        {
+            ReadItems(AComponent, LProperty.GetValue(LInstance, null));
+            return;
         }
         if (!LProperty.CanWrite)
             throw new EReadError("Property " + LPath + " of " + AComponent.Name + " is unknown");
@@ -157,6 +163,26 @@ internal class TViewReader
             LProperty.SetValue(LInstance, Enum.Parse(LType, LValue), null);
         else
             FFixups.Add(new object[] { LInstance, LProperty, LValue });
+    }
+
+    /// <summary>
+    /// Reads each item into what the collection's Add gives.
+    /// </summary>
+    internal void ReadItems(TComponent AComponent, object ACollection)
+    {
+        string LLine;
+        do
+        {
+            if (ReadLine() != "item")
+                throw new EReadError("A collection of " + AComponent.Name + " holds no item");
+            object LItem = ACollection.GetType().GetMethod("Add").Invoke(ACollection, null);
+            while ((LLine = ReadLine()) != "end" && LLine != "end>")
+                if (LLine == null)
+                    throw new EReadError("The view of " + FRoot.GetType().FullName + " ends inside " + AComponent.Name);
+                else
+                    ReadProperty(AComponent, LItem, LLine);
+        }
+        while (LLine == "end");
     }
 
     /// <summary>

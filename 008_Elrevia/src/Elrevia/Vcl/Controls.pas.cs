@@ -217,7 +217,7 @@ namespace Elrevia.Vcl
 
         static TImageList()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Controls).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Controls.Unit).TypeHandle);
         }
 
         public TImageList(Component AOwner): base(AOwner)

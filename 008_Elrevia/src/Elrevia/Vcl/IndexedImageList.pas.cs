@@ -118,7 +118,7 @@ namespace Elrevia.Vcl
 
         static IndexedImageList()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Units.Buttons).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Buttons.Unit).TypeHandle);
         }
 
         public IndexedImageList(Component AOwner): base(AOwner)
