@@ -61,7 +61,7 @@ public class TBrush
         set { FStyle = value; }
     }
 
-    internal static System.Drawing.Color ToColor(TColor AColor)
+    internal static Color ToColor(TColor AColor)
     {
         return ColorTranslator.FromWin32((int)AColor);
     }
