@@ -14,13 +14,13 @@ namespace Unit1
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    public partial class TForm1 : Elrevia.Vcl.Forms.TForm
+    public partial class TForm1 : Elrevia.Vcl.TForm
     {
         /// <summary>
         /// Class-reference helper for TForm1, used by CreateForm to build the form.
         /// </summary>
         [CLSCompliant(false), ComVisible(false)]
-        public class TForm1_ClassProps : Elrevia.Vcl.Forms.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        public class TForm1_ClassProps : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
         {
             public static TForm1_ClassProps Instance;
 
@@ -29,7 +29,7 @@ namespace Unit1
                 this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;
                 // Links to the TForm class reference as parent, so lookups through this reference
                 // reach TForm's class data.
-                this.FClassParent = Elrevia.Vcl.Forms.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+                this.FClassParent = Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
             }
 
             static TForm1_ClassProps()
@@ -52,7 +52,7 @@ namespace Unit1
             /// Overload that forwards the extra Dummy value and the form-creation argument to the
             /// matching TForm1 constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.Forms.__n5282dcb73b7e25acd120ba7d))] Elrevia.Vcl.Forms.__n5282dcb73b7e25acd120ba7d f)
+            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.__n42ae3995bb5a27f8201ec102))] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 f)
             {
                 return new TForm1(AOwner, Dummy, f);
             }

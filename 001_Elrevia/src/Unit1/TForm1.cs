@@ -1,5 +1,4 @@
 using Elrevia.Delphi;
-using Elrevia.Delphi.Units;
 using Elrevia.Vcl;
 using Elrevia.Vcl.Units;
 using System;
@@ -10,7 +9,7 @@ using Unit1.Units;
 namespace Unit1
 {
 	[TUnitName("Unit1")]
-	public class TForm1 : TForm
+	public partial class TForm1 : TForm
 	{
 		public TDataSource DataSource1;
 
@@ -33,6 +32,8 @@ namespace Unit1
 		[CLSCompliant(false), ComVisible(false)]
 		public class MetaClass : TForm.__n5b1e0a34e8ae09a62a0eb5a3
 		{
+			public static TForm1.MetaClass e;
+
 			public MetaClass()
 			{
 				this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;

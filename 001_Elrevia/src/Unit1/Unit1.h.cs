@@ -5,7 +5,6 @@ using Elrevia.Delphi;
 
 namespace Unit1
 {
-    [@Elrevia.Delphi.TUnitNameAttribute("Unit1")]
     public partial class TForm1 : TForm
     {
         [System.CLSCompliant(false)]
@@ -13,6 +12,8 @@ namespace Unit1
         public partial class MetaTForm1
             : TForm.__n5b1e0a34e8ae09a62a0eb5a3
         {
+            public static TForm1.MetaTForm1 g;
+
             /// <summary>
             /// Links this metaclass to TForm1 and names TForm's metaclass as its parent.
             /// </summary>

@@ -41,6 +41,8 @@ namespace Unit2
         public partial class MetaTForm2
             : TForm.__n5b1e0a34e8ae09a62a0eb5a3
         {
+            public static TForm2.MetaTForm2 h;
+
             /// <summary>
             /// Links this metaclass to TForm2, with TForm's metaclass as parent.
             /// </summary>
