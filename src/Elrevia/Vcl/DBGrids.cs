@@ -70,6 +70,8 @@ public class TDBGrid : TWinControl
                 LGrid.Rows.Clear();
                 foreach (DataRow LRow in LDataSet.FTable.Rows)
                     LGrid.Rows.Add(LRow.ItemArray);
+                if (AEvent == TDataEvent.deLayoutChange)
+                    LGrid.AutoResizeColumns();
             }
             else if (AEvent == TDataEvent.deRecordChange)
                 LGrid.Rows[LDataSet.FRecNo].SetValues(LDataSet.FTable.Rows[LDataSet.FRecNo].ItemArray);

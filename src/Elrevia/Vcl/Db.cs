@@ -112,6 +112,8 @@ public abstract class TDataSet : TComponent
         get { return FRecNo + 1; }
         set
         {
+            if (value - 1 == FRecNo)
+                return;
             CheckBrowseMode();
             MoveTo(value - 1);
         }

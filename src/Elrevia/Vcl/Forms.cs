@@ -172,10 +172,19 @@ public class TApplication : TComponent
             FMainForm = (TCustomForm)LInstance;
     }
 
+    /// <summary>
+    /// An error that a handler raises is shown, and the program goes on.
+    /// </summary>
     public void Run()
     {
+        WinForms.Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(ShowException);
         if (FMainForm != null)
             WinForms.Application.Run((WinForms.Form)FMainForm.FControl);
+    }
+
+    internal void ShowException(object ASender, System.Threading.ThreadExceptionEventArgs AArgs)
+    {
+        WinForms.MessageBox.Show(AArgs.Exception.Message, FMainForm.Caption, WinForms.MessageBoxButtons.OK, WinForms.MessageBoxIcon.Error);
     }
 }
 }
