@@ -17,7 +17,7 @@ object Form1: TForm1
   object DBGrid1: TDBGrid
     Left = 8
     Top = 28
-    Width = 616
+    Width = 600
     Height = 160
     DataSource = DataSource1
   end
@@ -31,7 +31,7 @@ object Form1: TForm1
   object DBGrid2: TDBGrid
     Left = 8
     Top = 252
-    Width = 616
+    Width = 600
     Height = 180
     DataSource = DataSource2
   end
