@@ -59,4 +59,11 @@ public class TBits
         return LIndex;
     }
 }
+
+/// <summary>
+/// A list of strings; named by the database login event of VCL.BDE.cs, it has no members here.
+/// </summary>
+public class TStrings
+{
+}
 }
