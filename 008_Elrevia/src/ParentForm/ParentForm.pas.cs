@@ -44,7 +44,7 @@ namespace ParentForm
 
         public void Close1Click(Object Sender)
         {
-            ((TCustomForm)ActiveMDIChild).Dispose();
+            TObjectHelper.Free(ActiveMDIChild);
         }
 
         /// <summary>
@@ -54,11 +54,11 @@ namespace ParentForm
         public void CloseAll1Click(Object Sender)
         {
             int I;
-            I = ParentForm.Units.ParentForm.MDIParent.MDIChildCount - 1;
+            I = global::ParentForm.Units.ParentForm.MDIParent.MDIChildCount - 1;
             if(I >= 0)
                 do
                 {
-                    ((TCustomForm)ParentForm.Units.ParentForm.MDIParent[I]).Dispose();
+                    ((TCustomForm)global::ParentForm.Units.ParentForm.MDIParent[I]).Dispose();
                     // Loop ends after index 0 has been disposed.
                     I--;
                 }
@@ -91,7 +91,7 @@ namespace ParentForm
 
         static TMDIParent()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(ParentForm.Units.ParentForm).TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(global::ParentForm.Units.ParentForm).TypeHandle);
         }
 
         public TMDIParent(Component AOwner): base(AOwner)

@@ -5,6 +5,11 @@ using WinForms = System.Windows.Forms;
 
 namespace Elrevia.Vcl
 {
+public enum TAlign
+{
+    alNone, alTop, alBottom, alLeft, alRight, alClient
+}
+
 /// <summary>
 /// A visible component over a WinForms control; position and size are in pixels, relative to its parent.
 /// </summary>
@@ -43,6 +48,15 @@ public class TControl : TComponent
     {
         get { return FControl.Height; }
         set { FControl.Height = value; }
+    }
+
+    /// <summary>
+    /// The side of its parent that the control keeps to, or alClient to fill what is left.
+    /// </summary>
+    public TAlign Align
+    {
+        get { return (TAlign)FControl.Dock; }
+        set { FControl.Dock = (WinForms.DockStyle)value; }
     }
 
     public string Caption

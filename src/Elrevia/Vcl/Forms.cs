@@ -18,6 +18,21 @@ public enum __n42ae3995bb5a27f8201ec102
     NoStreaming = 0
 }
 
+public enum TFormStyle
+{
+    fsNormal, fsMDIChild, fsMDIForm
+}
+
+/// <summary>
+/// What becomes of a form that is closed.
+/// </summary>
+public enum TCloseAction
+{
+    caNone, caHide, caFree, caMinimize
+}
+
+public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
+
 /// <summary>
 /// A window over a WinForms form. Create(AOwner) builds it from its view and then fires OnCreate;
 /// CreateNew gives an empty form.
@@ -25,6 +40,8 @@ public enum __n42ae3995bb5a27f8201ec102
 public class TCustomForm : TWinControl
 {
     internal TNotifyEvent FOnCreate;
+    internal TCloseEvent FOnClose;
+    internal TFormStyle FFormStyle;
 
     public TCustomForm(Component AOwner) : this(AOwner, 0, __n42ae3995bb5a27f8201ec102.cfNone)
     {
@@ -39,6 +56,8 @@ public class TCustomForm : TWinControl
     {
         // The view's Left and Top place the window.
         ((WinForms.Form)FControl).StartPosition = WinForms.FormStartPosition.Manual;
+        ((WinForms.Form)FControl).FormClosing += new WinForms.FormClosingEventHandler(FormClosing);
+        FControl.Tag = this;
     }
 
     public TNotifyEvent OnCreate
@@ -53,6 +72,111 @@ public class TCustomForm : TWinControl
     public void Close()
     {
         ((WinForms.Form)FControl).Close();
+    }
+
+    public TCloseEvent OnClose
+    {
+        get { return FOnClose; }
+        set { FOnClose = value; }
+    }
+
+    /// <summary>
+    /// Fires OnClose with the default action (caMinimize for an MDI child, else caHide) and does what
+    /// it leaves; closing the main form ends Run unless the action is caNone. Children closing with
+    /// their MDI parent just close.
+    /// </summary>
+    internal void FormClosing(object ASender, WinForms.FormClosingEventArgs AArgs)
+    {
+        if (AArgs.CloseReason == WinForms.CloseReason.MdiFormClosing)
+            return;
+        TCloseAction LAction = FFormStyle == TFormStyle.fsMDIChild ? TCloseAction.caMinimize : TCloseAction.caHide;
+        if (FOnClose != null)
+            FOnClose(this, ref LAction);
+        // The handler may have freed the form itself.
+        if (FControl.IsDisposed || (LAction != TCloseAction.caNone && this == Forms.Unit.Application.FMainForm))
+            return;
+        AArgs.Cancel = true;
+        if (LAction == TCloseAction.caHide)
+            FControl.Hide();
+        else if (LAction == TCloseAction.caMinimize)
+            ((WinForms.Form)FControl).WindowState = WinForms.FormWindowState.Minimized;
+        else if (LAction == TCloseAction.caFree)
+            Dispose();
+    }
+
+    /// <summary>
+    /// fsMDIForm makes the form hold document windows; fsMDIChild puts the form inside the main
+    /// form, which is an MDI form, at the next default place, and shows it.
+    /// </summary>
+    public TFormStyle FormStyle
+    {
+        get { return FFormStyle; }
+        set
+        {
+            FFormStyle = value;
+            if (value == TFormStyle.fsMDIForm)
+                ((WinForms.Form)FControl).IsMdiContainer = true;
+            else if (value == TFormStyle.fsMDIChild)
+            {
+                ((WinForms.Form)FControl).MdiParent = (WinForms.Form)Forms.Unit.Application.FMainForm.FControl;
+                ((WinForms.Form)FControl).StartPosition = WinForms.FormStartPosition.WindowsDefaultLocation;
+                FControl.Show();
+            }
+        }
+    }
+
+    public int MDIChildCount
+    {
+        get { return ((WinForms.Form)FControl).MdiChildren.Length; }
+    }
+
+    /// <summary>
+    /// The document window at AIndex.
+    /// </summary>
+    public TForm this[int AIndex]
+    {
+        get { return (TForm)((WinForms.Form)FControl).MdiChildren[AIndex].Tag; }
+    }
+
+    /// <summary>
+    /// The document window that has the focus, or null.
+    /// </summary>
+    public TForm ActiveMDIChild
+    {
+        get
+        {
+            WinForms.Form LChild = ((WinForms.Form)FControl).ActiveMdiChild;
+            return LChild == null ? null : (TForm)LChild.Tag;
+        }
+    }
+
+    public void Tile()
+    {
+        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.TileHorizontal);
+    }
+
+    public void Cascade()
+    {
+        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.Cascade);
+    }
+
+    /// <summary>
+    /// Lines up the minimized document windows. Like Tile and Cascade, it does nothing on a form
+    /// that is no MDI form.
+    /// </summary>
+    public void ArrangeIcons()
+    {
+        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.ArrangeIcons);
+    }
+
+    /// <summary>
+    /// A freed main form is the main form no more: the next form made takes its place.
+    /// </summary>
+    protected override void Dispose(bool ADisposing)
+    {
+        if (ADisposing && Forms.Unit.Application.FMainForm == this)
+            Forms.Unit.Application.FMainForm = null;
+        base.Dispose(ADisposing);
     }
 }
 

@@ -24,7 +24,8 @@ public class TPopupMenu : TComponent
 }
 
 /// <summary>
-/// The menu bar of the form that holds it in its view.
+/// The menu bar of the form that holds it in its view. A document window keeps its own menu bar:
+/// it is not merged into its MDI parent's.
 /// </summary>
 public class TMainMenu : TComponent
 {
@@ -32,6 +33,7 @@ public class TMainMenu : TComponent
 
     public TMainMenu(Component AOwner) : base(AOwner)
     {
+        FMenu.AllowMerge = false;
     }
 
     internal override void SetParentComponent(TComponent AParent)
