@@ -124,4 +124,29 @@ public class MDITests
             LParent.Dispose();
         }
     }
+
+    [Fact]
+    public void TileStacksTheOpenChildrenFullWidthAboveTheMinimizedOnes()
+    {
+        TMDIParent LParent = CreateParent();
+        try
+        {
+            Click(LParent.New1);
+            Click(LParent.New1);
+            Click(LParent.New1);
+            Field<Form>(LParent[0], "FControl").WindowState = FormWindowState.Minimized;
+            Click((TMenuItem)LParent.FindComponent("Tile1"));
+            Control LClient = Field<Form>(LParent[1], "FControl").Parent;
+            Assert.Equal(0, LParent[1].Top);
+            Assert.Equal(LParent[1].Height, LParent[2].Top);
+            Assert.Equal(LClient.ClientSize.Width, LParent[2].Width);
+            // The two share the height above the row of minimized windows.
+            int LIconsTop = LClient.ClientSize.Height - SystemInformation.MinimizedWindowSize.Height;
+            Assert.InRange(LParent[2].Top + LParent[2].Height, LIconsTop - 1, LIconsTop);
+        }
+        finally
+        {
+            LParent.Dispose();
+        }
+    }
 }

@@ -2,7 +2,9 @@ global using FormCreateOptions = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
 global using __TComponentState = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
 
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 using WinForms = System.Windows.Forms;
@@ -150,23 +152,64 @@ public class TCustomForm : TWinControl
         }
     }
 
+    /// <summary>
+    /// Puts the document windows that are not minimized one below the other, each as wide as the
+    /// parent, above the minimized ones.
+    /// </summary>
     public void Tile()
     {
-        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.TileHorizontal);
+        int LBottom = LineUpIcons();
+        ArrayList LWindows = new ArrayList();
+        foreach (WinForms.Form LChild in ((WinForms.Form)FControl).MdiChildren)
+            if (LChild.Visible && LChild.WindowState != WinForms.FormWindowState.Minimized)
+                LWindows.Add(LChild);
+        for (int I = 0; I < LWindows.Count; I++)
+        {
+            WinForms.Form LChild = (WinForms.Form)LWindows[I];
+            LChild.WindowState = WinForms.FormWindowState.Normal;
+            LChild.SetBounds(0, I * LBottom / LWindows.Count, LChild.Parent.ClientSize.Width, LBottom / LWindows.Count);
+        }
     }
 
     public void Cascade()
     {
         ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.Cascade);
+        LineUpIcons();
     }
 
     /// <summary>
-    /// Lines up the minimized document windows. Like Tile and Cascade, it does nothing on a form
-    /// that is no MDI form.
+    /// Lines up the minimized document windows.
     /// </summary>
     public void ArrangeIcons()
     {
-        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.ArrangeIcons);
+        LineUpIcons();
+    }
+
+    /// <summary>
+    /// Puts the minimized document windows in rows from the bottom left of the parent, a row higher
+    /// when one is full, and returns the top of the rows. Mono's own layout reads a minimized
+    /// window's restored place as its place, so it leaves them on top of each other. On a form
+    /// that is no MDI form this does nothing.
+    /// </summary>
+    internal int LineUpIcons()
+    {
+        Size LIcon = WinForms.SystemInformation.MinimizedWindowSize;
+        int LCount = 0;
+        int LPerRow = 1;
+        int LHeight = 0;
+        foreach (WinForms.Control LClient in FControl.Controls)
+            if (LClient is WinForms.MdiClient)
+            {
+                LPerRow = Math.Max(1, LClient.ClientSize.Width / LIcon.Width);
+                LHeight = LClient.ClientSize.Height;
+            }
+        foreach (WinForms.Form LChild in ((WinForms.Form)FControl).MdiChildren)
+            if (LChild.WindowState == WinForms.FormWindowState.Minimized)
+            {
+                LChild.Bounds = new Rectangle(new Point(LCount % LPerRow * LIcon.Width, LHeight - (LCount / LPerRow + 1) * LIcon.Height), LIcon);
+                LCount++;
+            }
+        return LHeight - (LCount + LPerRow - 1) / LPerRow * LIcon.Height;
     }
 
     /// <summary>
