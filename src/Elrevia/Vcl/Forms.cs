@@ -2,7 +2,9 @@ global using FormCreateOptions = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
 global using __TComponentState = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
 
 using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using Elrevia.Delphi;
 using WinForms = System.Windows.Forms;
@@ -18,6 +20,21 @@ public enum __n42ae3995bb5a27f8201ec102
     NoStreaming = 0
 }
 
+public enum TFormStyle
+{
+    fsNormal, fsMDIChild, fsMDIForm
+}
+
+/// <summary>
+/// What becomes of a form that is closed.
+/// </summary>
+public enum TCloseAction
+{
+    caNone, caHide, caFree, caMinimize
+}
+
+public delegate void TCloseEvent(object Sender, ref TCloseAction Action);
+
 /// <summary>
 /// A window over a WinForms form. Create(AOwner) builds it from its view and then fires OnCreate;
 /// CreateNew gives an empty form.
@@ -25,6 +42,8 @@ public enum __n42ae3995bb5a27f8201ec102
 public class TCustomForm : TWinControl
 {
     internal TNotifyEvent FOnCreate;
+    internal TCloseEvent FOnClose;
+    internal TFormStyle FFormStyle;
 
     public TCustomForm(Component AOwner) : this(AOwner, 0, __n42ae3995bb5a27f8201ec102.cfNone)
     {
@@ -39,6 +58,8 @@ public class TCustomForm : TWinControl
     {
         // The view's Left and Top place the window.
         ((WinForms.Form)FControl).StartPosition = WinForms.FormStartPosition.Manual;
+        ((WinForms.Form)FControl).FormClosing += new WinForms.FormClosingEventHandler(FormClosing);
+        FControl.Tag = this;
     }
 
     public TNotifyEvent OnCreate
@@ -53,6 +74,152 @@ public class TCustomForm : TWinControl
     public void Close()
     {
         ((WinForms.Form)FControl).Close();
+    }
+
+    public TCloseEvent OnClose
+    {
+        get { return FOnClose; }
+        set { FOnClose = value; }
+    }
+
+    /// <summary>
+    /// Fires OnClose with the default action (caMinimize for an MDI child, else caHide) and does what
+    /// it leaves; closing the main form ends Run unless the action is caNone. Children closing with
+    /// their MDI parent just close.
+    /// </summary>
+    internal void FormClosing(object ASender, WinForms.FormClosingEventArgs AArgs)
+    {
+        if (AArgs.CloseReason == WinForms.CloseReason.MdiFormClosing)
+            return;
+        TCloseAction LAction = FFormStyle == TFormStyle.fsMDIChild ? TCloseAction.caMinimize : TCloseAction.caHide;
+        if (FOnClose != null)
+            FOnClose(this, ref LAction);
+        // The handler may have freed the form itself.
+        if (FControl.IsDisposed || (LAction != TCloseAction.caNone && this == Forms.Unit.Application.FMainForm))
+            return;
+        AArgs.Cancel = true;
+        if (LAction == TCloseAction.caHide)
+            FControl.Hide();
+        else if (LAction == TCloseAction.caMinimize)
+            ((WinForms.Form)FControl).WindowState = WinForms.FormWindowState.Minimized;
+        else if (LAction == TCloseAction.caFree)
+            Dispose();
+    }
+
+    /// <summary>
+    /// fsMDIForm makes the form hold document windows; fsMDIChild puts the form inside the main
+    /// form, which is an MDI form, at the next default place, and shows it.
+    /// </summary>
+    public TFormStyle FormStyle
+    {
+        get { return FFormStyle; }
+        set
+        {
+            FFormStyle = value;
+            if (value == TFormStyle.fsMDIForm)
+                ((WinForms.Form)FControl).IsMdiContainer = true;
+            else if (value == TFormStyle.fsMDIChild)
+            {
+                ((WinForms.Form)FControl).MdiParent = (WinForms.Form)Forms.Unit.Application.FMainForm.FControl;
+                ((WinForms.Form)FControl).StartPosition = WinForms.FormStartPosition.WindowsDefaultLocation;
+                FControl.Show();
+            }
+        }
+    }
+
+    public int MDIChildCount
+    {
+        get { return ((WinForms.Form)FControl).MdiChildren.Length; }
+    }
+
+    /// <summary>
+    /// The document window at AIndex.
+    /// </summary>
+    public TForm this[int AIndex]
+    {
+        get { return (TForm)((WinForms.Form)FControl).MdiChildren[AIndex].Tag; }
+    }
+
+    /// <summary>
+    /// The document window that has the focus, or null.
+    /// </summary>
+    public TForm ActiveMDIChild
+    {
+        get
+        {
+            WinForms.Form LChild = ((WinForms.Form)FControl).ActiveMdiChild;
+            return LChild == null ? null : (TForm)LChild.Tag;
+        }
+    }
+
+    /// <summary>
+    /// Puts the document windows that are not minimized one below the other, each as wide as the
+    /// parent, above the minimized ones.
+    /// </summary>
+    public void Tile()
+    {
+        int LBottom = LineUpIcons();
+        ArrayList LWindows = new ArrayList();
+        foreach (WinForms.Form LChild in ((WinForms.Form)FControl).MdiChildren)
+            if (LChild.Visible && LChild.WindowState != WinForms.FormWindowState.Minimized)
+                LWindows.Add(LChild);
+        for (int I = 0; I < LWindows.Count; I++)
+        {
+            WinForms.Form LChild = (WinForms.Form)LWindows[I];
+            LChild.WindowState = WinForms.FormWindowState.Normal;
+            LChild.SetBounds(0, I * LBottom / LWindows.Count, LChild.Parent.ClientSize.Width, LBottom / LWindows.Count);
+        }
+    }
+
+    public void Cascade()
+    {
+        ((WinForms.Form)FControl).LayoutMdi(WinForms.MdiLayout.Cascade);
+        LineUpIcons();
+    }
+
+    /// <summary>
+    /// Lines up the minimized document windows.
+    /// </summary>
+    public void ArrangeIcons()
+    {
+        LineUpIcons();
+    }
+
+    /// <summary>
+    /// Puts the minimized document windows in rows from the bottom left of the parent, a row higher
+    /// when one is full, and returns the top of the rows. Mono's own layout reads a minimized
+    /// window's restored place as its place, so it leaves them on top of each other. On a form
+    /// that is no MDI form this does nothing.
+    /// </summary>
+    internal int LineUpIcons()
+    {
+        Size LIcon = WinForms.SystemInformation.MinimizedWindowSize;
+        int LCount = 0;
+        int LPerRow = 1;
+        int LHeight = 0;
+        foreach (WinForms.Control LClient in FControl.Controls)
+            if (LClient is WinForms.MdiClient)
+            {
+                LPerRow = Math.Max(1, LClient.ClientSize.Width / LIcon.Width);
+                LHeight = LClient.ClientSize.Height;
+            }
+        foreach (WinForms.Form LChild in ((WinForms.Form)FControl).MdiChildren)
+            if (LChild.WindowState == WinForms.FormWindowState.Minimized)
+            {
+                LChild.Bounds = new Rectangle(new Point(LCount % LPerRow * LIcon.Width, LHeight - (LCount / LPerRow + 1) * LIcon.Height), LIcon);
+                LCount++;
+            }
+        return LHeight - (LCount + LPerRow - 1) / LPerRow * LIcon.Height;
+    }
+
+    /// <summary>
+    /// A freed main form is the main form no more: the next form made takes its place.
+    /// </summary>
+    protected override void Dispose(bool ADisposing)
+    {
+        if (ADisposing && Forms.Unit.Application.FMainForm == this)
+            Forms.Unit.Application.FMainForm = null;
+        base.Dispose(ADisposing);
     }
 }
 
