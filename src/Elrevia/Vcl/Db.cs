@@ -47,7 +47,7 @@ public class TField
         get { return FDataSet.FTable.Rows[FDataSet.FRecNo][FIndex]; }
         set
         {
-            if (FDataSet.FState != TDataSetState.dsEdit && FDataSet.FState != TDataSetState.dsInsert)
+            if (!FDataSet.Editing)
                 throw new EDatabaseError(FDataSet.Name + " is not in edit or insert mode");
             FDataSet.FTable.Rows[FDataSet.FRecNo][FIndex] = value == null ? DBNull.Value : value;
             FDataSet.FModified = true;
@@ -102,6 +102,14 @@ public abstract class TDataSet : TComponent
     public TDataSetState State
     {
         get { return FState; }
+    }
+
+    /// <summary>
+    /// True in Edit or Insert, while the current record may change.
+    /// </summary>
+    internal bool Editing
+    {
+        get { return FState == TDataSetState.dsEdit || FState == TDataSetState.dsInsert; }
     }
 
     /// <summary>
@@ -218,7 +226,7 @@ public abstract class TDataSet : TComponent
     /// </summary>
     public void Post()
     {
-        if (FState != TDataSetState.dsEdit && FState != TDataSetState.dsInsert)
+        if (!Editing)
             return;
         DataEvent(TDataEvent.deUpdateRecord);
         FAdapter.Update(FTable.DataSet);
@@ -231,7 +239,7 @@ public abstract class TDataSet : TComponent
     /// </summary>
     public void Cancel()
     {
-        if (FState != TDataSetState.dsEdit && FState != TDataSetState.dsInsert)
+        if (!Editing)
             return;
         bool LInserted = FState == TDataSetState.dsInsert;
         FTable.Rows[FRecNo].RejectChanges();
@@ -272,7 +280,7 @@ public abstract class TDataSet : TComponent
     /// </summary>
     internal void CheckBrowseMode()
     {
-        if (FState != TDataSetState.dsEdit && FState != TDataSetState.dsInsert)
+        if (!Editing)
             return;
         DataEvent(TDataEvent.deUpdateRecord);
         if (FModified)
