@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Threading;
 using DataSet1 = DataSet1Unit.DataSet1;
 using Elrevia.Delphi.System;
 using Xunit;
@@ -67,6 +68,40 @@ public class SystemUnitTests
         Assert.Same(LFirst, Unit.TypeClassOf(new TReceiver()));
         Assert.Same(LFirst, Unit.TypeClassOf(LFirst));
         Assert.Null(Unit.TypeClassOf(null));
+    }
+
+    [Fact]
+    public void ThreadsAskingAtOnceForTypesNotYetCachedShareOneMetaclassEach()
+    {
+        Type[] LTypes = typeof(System.Net.WebClient).Assembly.GetTypes();
+        TMetaClass[][] LResults = new TMetaClass[4][];
+        Exception LError = null;
+        Barrier LStart = new Barrier(LResults.Length);
+        Thread[] LThreads = new Thread[LResults.Length];
+        for (int I = 0; I < LThreads.Length; I++)
+        {
+            TMetaClass[] LResult = LResults[I] = new TMetaClass[LTypes.Length];
+            LThreads[I] = new Thread(() =>
+            {
+                LStart.SignalAndWait();
+                try
+                {
+                    for (int J = 0; J < LTypes.Length; J++)
+                        LResult[J] = Unit.GetTypeClass(LTypes[J].TypeHandle);
+                }
+                catch (Exception E)
+                {
+                    LError = E;
+                }
+            });
+            LThreads[I].Start();
+        }
+        foreach (Thread LThread in LThreads)
+            LThread.Join();
+        Assert.Null(LError);
+        for (int J = 0; J < LTypes.Length; J++)
+            for (int I = 1; I < LResults.Length; I++)
+                Assert.Same(LResults[0][J], LResults[I][J]);
     }
 
     [Fact]

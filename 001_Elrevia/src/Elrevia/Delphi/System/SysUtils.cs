@@ -32,7 +32,7 @@ internal static int LastRandSeed = -1;
 
 internal static _FinalizeHandler OnProcessExit = null;
 
-internal static Hashtable MetaTypeMap = null;
+internal static Hashtable MetaTypeMap = new Hashtable();
 
 internal static Hashtable MethodMaps = null;
 
@@ -104,8 +104,12 @@ if (Result == null)
       if (Result== null)
          Result = new TMetaClass(ATypeHandle);
    }
-   // Reached only on a cache miss, so Add does not meet an existing key.
-   MetaTypeMap.Add(ATypeHandle, Result);
+   // Another thread may have cached this type meanwhile; the first one cached is kept.
+   lock (MetaTypeMap)
+      if (MetaTypeMap.ContainsKey(ATypeHandle))
+         Result = MetaTypeMap[ATypeHandle] as TMetaClass;
+      else
+         MetaTypeMap.Add(ATypeHandle, Result);
 }
 return Result;
 }
