@@ -1006,7 +1006,7 @@ namespace WebService1
 			try
 			{
 				System.Data.SqlClient.SqlConnection Connection;
-				Connection = new System.Data.SqlClient.SqlConnection("server=localhost; uid= sa;pwd=; database=LoanContract");
+				Connection = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["LoanContract"].ConnectionString);
 				System.Data.SqlClient.SqlDataAdapter da;
 				da = new System.Data.SqlClient.SqlDataAdapter("select * from ContractInfo Where ContractNo = @ContractNo", Connection);
 				da.SelectCommand.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ContractNo", Contract == null ? "" : Contract));
@@ -1047,7 +1047,11 @@ namespace WebService1
 			{
 				Q = CheckedFloat(Q * (1.0 + T));
 			}
-			Pay = CheckedFloat((double) (T * Q) * Money / (Q - 1.0));
+			// With no interest the loan is paid back in equal parts.
+			if (Q == 1)
+				Pay = CheckedFloat((double) Money / Months);
+			else
+				Pay = CheckedFloat((double) (T * Q) * Money / (Q - 1.0));
 			result = global::Elrevia.Vcl.SysUtils.Unit.Format("%8.2f", new object[]{Pay});
 			return result;
 		}
