@@ -99,7 +99,7 @@ public class MDITests
     }
 
     [Fact]
-    public void ClosingAChildFreesItAndCloseAllFromAChildEndsOnItsOwnFreedWindow()
+    public void ClosingAChildFreesItAndCloseAllFromAChildFreesEveryOne()
     {
         TMDIParent LParent = CreateParent();
         try
@@ -109,8 +109,13 @@ public class MDITests
             // Its New goes to the parent.
             Click(LChild.New1);
             Assert.Equal("文档2", LParent.ActiveMDIChild.Caption);
-            // OnClose frees the window itself.
+            // OnClose leaves the freeing to the close, which frees the window.
+            TCloseAction LAction = TCloseAction.caMinimize;
+            LChild.OnClose(LChild, ref LAction);
+            Assert.Equal(TCloseAction.caFree, LAction);
+            Assert.False(Disposed(LChild));
             LChild.Close();
+            Application.DoEvents();
             Assert.True(Disposed(LChild));
             Assert.Equal(1, LParent.MDIChildCount);
             TMDIChild LSecond = (TMDIChild)LParent.ActiveMDIChild;

@@ -43,7 +43,7 @@ namespace childform
         /// </summary>
         public void FormClose(Object Sender, ref TCloseAction Action)
         {
-            ((TCustomForm)this).Dispose();
+            Action = TCloseAction.caFree;
         }
 
         public void Cut1Click(Object Sender)
@@ -105,8 +105,8 @@ namespace childform
                     I--;
                 }
                 while(! (I == -1));
-            // Runs on this window after the children, including this one, have been disposed.
-            ArrangeIcons();
+            // This window is among the children disposed, so the main window lines up what is left.
+            ParentForm.Units.ParentForm.MDIParent.ArrangeIcons();
         }
         #region constructors
 

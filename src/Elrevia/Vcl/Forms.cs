@@ -84,8 +84,8 @@ public class TCustomForm : TWinControl
 
     /// <summary>
     /// Fires OnClose with the default action (caMinimize for an MDI child, else caHide) and does what
-    /// it leaves; closing the main form ends Run unless the action is caNone. Children closing with
-    /// their MDI parent just close.
+    /// it leaves, caFree once the close is over; closing the main form ends Run unless the action is
+    /// caNone. Children closing with their MDI parent just close.
     /// </summary>
     internal void FormClosing(object ASender, WinForms.FormClosingEventArgs AArgs)
     {
@@ -103,7 +103,7 @@ public class TCustomForm : TWinControl
         else if (LAction == TCloseAction.caMinimize)
             ((WinForms.Form)FControl).WindowState = WinForms.FormWindowState.Minimized;
         else if (LAction == TCloseAction.caFree)
-            Dispose();
+            FControl.BeginInvoke(new WinForms.MethodInvoker(Dispose));
     }
 
     /// <summary>

@@ -123,6 +123,7 @@ namespace Elrevia.Vcl
 
         public IndexedImageList(Component AOwner): base(AOwner)
         {
+            Used = new TBits();
         }
         #endregion
 
