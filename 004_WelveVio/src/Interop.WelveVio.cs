@@ -134,7 +134,7 @@ namespace WelveVio
     IMultiFRItem GetItem([In] int itemIdx);
     [return: MarshalAs(UnmanagedType.BStr)]
     string GetItemName([In] int itemIdx);
-    void IsItemEmpty(int itemIdx);
+    bool IsItemEmpty(int itemIdx);
     void NewItem();
     void RemoveItem([In] int itemIdx);
   }

@@ -93,6 +93,8 @@ namespace WelveVio
         {
             lock(this)
             {
+                if (m_aEventSinkHelpers == null)
+                    return;
                 // The count is read before RemoveAt and never refreshed, so the loop stays valid
                 // only because it breaks right after removing one match. Only the first helper
                 // whose delegate equals h is unadvised, even if the same handler was added more
@@ -143,6 +145,8 @@ namespace WelveVio
         {
             lock(this)
             {
+                if (m_aEventSinkHelpers == null)
+                    return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -180,6 +184,8 @@ namespace WelveVio
         {
             lock(this)
             {
+                if (m_aEventSinkHelpers == null)
+                    return;
                 int cEventSinks = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < cEventSinks; i++)
                 {
@@ -323,6 +329,8 @@ namespace WelveVio
         {
             lock(this)
             {
+                if (m_aEventSinkHelpers == null)
+                    return;
                 // Same single-match rule as the link editor: the cached count is safe only because
                 // the loop breaks after one RemoveAt.
                 int cEventSinks = m_aEventSinkHelpers.Count;

@@ -84,6 +84,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 // The count is read before the loop because the list shrinks inside it; the break
                 // right after RemoveAt keeps the index valid.
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
@@ -108,9 +110,8 @@ namespace WelveVio
                             {
                                 Marshal.ReleaseComObject((object)m_ConnectionPoint);
                                 m_ConnectionPoint = null;
-                                // Until the next add, the list stays null, so another remove call
-                                // without an add in between throws NullReferenceException when it
-                                // reads Count.
+                                // Until the next add, the list stays null, and a remove call
+                                // without an add in between finds nothing to do.
                                 m_aEventSinkHelpers = null;
                             }
                             break;
@@ -158,6 +159,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -220,6 +223,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -282,6 +287,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -344,6 +351,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -406,6 +415,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -468,6 +479,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -530,6 +543,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -592,6 +607,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -654,6 +671,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -716,6 +735,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -778,6 +799,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -840,6 +863,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {
@@ -902,6 +927,8 @@ namespace WelveVio
             System.Threading.Monitor.Enter(this);
             try
             {
+                if (null == m_aEventSinkHelpers)
+                    return;
                 int tmpSinkCount = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < tmpSinkCount; i++)
                 {

@@ -50,6 +50,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before any removal. The loop breaks right after RemoveAt, so the
                 // shifted indices are never read.
                 int count = this.m_aEventSinkHelpers.Count;
@@ -111,6 +115,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -166,6 +174,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -221,6 +233,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -276,6 +292,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -331,6 +351,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -386,6 +410,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -442,6 +470,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -497,6 +529,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
@@ -552,6 +588,10 @@ namespace WelveVio
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                {
+                    return;
+                }
                 // Count is taken before removal, and the loop breaks right after RemoveAt.
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
