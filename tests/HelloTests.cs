@@ -9,7 +9,7 @@ public class HelloTests
     public void TimerGrowsTheLabelPast36ThenShrinksItBelow8AndKeepsItCentred()
     {
         object LForm = null;
-        Forms.Application.CreateForm(TForm1.a.e, ref LForm);
+        Forms.Application.CreateForm(TForm1.MetaTForm1.Instance, ref LForm);
         TForm1 LForm1 = (TForm1)LForm;
         Hello.Units.Hello.Form1 = LForm1;
         try

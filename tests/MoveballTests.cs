@@ -16,7 +16,7 @@ public class MoveballTests
     static TForm1 CreateForm1()
     {
         object LForm = null;
-        Forms.Application.CreateForm(TForm1.AppRegClass.__AppRegClass__, ref LForm);
+        Forms.Application.CreateForm(TForm1.AppRegClass.Instance, ref LForm);
         return (TForm1)LForm;
     }
 

@@ -22,7 +22,7 @@ public class PaintTests
     static TMainForm CreateMainForm()
     {
         object LForm = null;
-        Forms.Application.CreateForm(TMainForm.MainFormFactory.g, ref LForm);
+        Forms.Application.CreateForm(TMainForm.MainFormFactory.Instance, ref LForm);
         return (TMainForm)LForm;
     }
 

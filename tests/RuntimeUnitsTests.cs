@@ -73,17 +73,17 @@ public class RuntimeUnitsTests
     public void ExceptionsAreBuiltFromTheirClassReference()
     {
         TMetaClass[] LClasses = {EOSError.MetaEOSError.Instance, EAbort.MetaEAbort.Instance, EExternal.MetaEExternal.Instance,
-            EReadError.EReadErrorMeta.Instance, EWriteError.EWriteErrorMeta.Instance, EMethodPropertyAccessError.eh.aav};
+            EReadError.EReadErrorMeta.Instance, EWriteError.EWriteErrorMeta.Instance, EMethodPropertyAccessError.MetaEMethodPropertyAccessError.Instance};
         foreach (TMetaClass LClass in LClasses)
         {
             Exception LError = ExceptionHelper.CreateFmt(LClass, "Error %d in %s", 5, "unit");
             Assert.Same(LClass.InstanceType(), LError.GetType());
             Assert.Equal("Error 5 in unit", LError.Message);
         }
-        Assert.Same(EFilerError.dh.zy, EReadError.EReadErrorMeta.Instance.ClassParent());
-        Assert.Same(EMethodPropertyError.eg.aau, EMethodPropertyAccessError.eh.aav.ClassParent());
-        EFilerError.dh LFiler = EWriteError.EWriteErrorMeta.Instance;
-        Assert.IsType<EWriteError>(LFiler.__n44d8890f883820620ec58307("x"));
+        Assert.Same(EFilerError.MetaEFilerError.Instance, EReadError.EReadErrorMeta.Instance.ClassParent());
+        Assert.Same(EMethodPropertyError.MetaEMethodPropertyError.Instance, EMethodPropertyAccessError.MetaEMethodPropertyAccessError.Instance.ClassParent());
+        EFilerError.MetaEFilerError LFiler = EWriteError.EWriteErrorMeta.Instance;
+        Assert.IsType<EWriteError>(LFiler.Create("x"));
     }
 
     [Fact]

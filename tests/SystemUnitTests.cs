@@ -165,14 +165,14 @@ public class SystemUnitTests
     [Fact]
     public void SubrangeAttributesAreBuiltThroughTheirMetaclasses()
     {
-        var LUnsigned = (TUnsignedSubrangeAttribute)TUnsignedSubrangeAttribute.al.fa.__n44d8890f883820620ec58307(1u, 5u, typeof(byte));
+        var LUnsigned = (TUnsignedSubrangeAttribute)TUnsignedSubrangeAttribute.MetaTUnsignedSubrangeAttribute.Instance.Create(1u, 5u, typeof(byte));
         Assert.Equal(1ul, LUnsigned.MinValue);
         Assert.Equal(5ul, LUnsigned.MaxValue);
         Assert.Equal(typeof(byte), LUnsigned.BaseType);
-        var LSigned = (TSignedSubrangeAttribute)TSignedSubrangeAttribute.am.fb.__n44d8890f883820620ec58307(-3, 3, typeof(int));
+        var LSigned = (TSignedSubrangeAttribute)TSignedSubrangeAttribute.MetaTSignedSubrangeAttribute.Instance.Create(-3, 3, typeof(int));
         Assert.Equal(-3L, LSigned.MinValue);
-        Assert.Same(TSubrangeAttribute.ak.ez, TObjectHelper.ClassParent(TSignedSubrangeAttribute.am.fb));
-        Assert.IsType<TSubrangeAttribute>(TSubrangeAttribute.ak.ez.__n44d8890f883820620ec58307());
+        Assert.Same(TSubrangeAttribute.MetaTSubrangeAttribute.Instance, TObjectHelper.ClassParent(TSignedSubrangeAttribute.MetaTSignedSubrangeAttribute.Instance));
+        Assert.IsType<TSubrangeAttribute>(TSubrangeAttribute.MetaTSubrangeAttribute.Instance.Create());
     }
 
     [Fact]

@@ -13,7 +13,7 @@ public static class Program
     {
         Forms.Application.Initialize();
         object LForm = global::Hello.Units.Hello.Form1;
-        Forms.Application.CreateForm(TForm1.a.e, ref LForm);
+        Forms.Application.CreateForm(TForm1.MetaTForm1.Instance, ref LForm);
         global::Hello.Units.Hello.Form1 = (TForm1)LForm;
         Forms.Application.Run();
     }

@@ -55,34 +55,34 @@ namespace Hello
         }
 
         [Elrevia.Delphi.TIdentifierAttribute("CreateNew")]
-        public TForm1(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.__n42ae3995bb5a27f8201ec102)0)] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 i) : base(AOwner, Dummy, i)
+        public TForm1(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions i) : base(AOwner, Dummy, i)
         {
         }
 
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
-        public class a : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        public class MetaTForm1 : TForm.MetaTForm
         {
-            public static TForm1.a e;
+            public static TForm1.MetaTForm1 Instance;
 
-            public a()
+            public MetaTForm1()
             {
                 FInstanceTypeHandle = typeof(TForm1).TypeHandle;
-                FClassParent = __nb235c1e93c71e7796b98d39c;
+                FClassParent = TForm.MetaTForm.Instance;
             }
             
-            static a()
+            static MetaTForm1()
             {
-                e = new TForm1.a();
+                Instance = new TForm1.MetaTForm1();
             }
             
-            public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            public override object Create(System.ComponentModel.Component AOwner)
             {
                 object result = new TForm1(AOwner);
                 return result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.__n42ae3995bb5a27f8201ec102)0)] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 i)
+            public override object CreateNew(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions i)
             {
                 object result = new TForm1(AOwner, Dummy, i);
                 return result;

@@ -389,37 +389,37 @@ namespace Main
 		}
 
 		[TIdentifier("CreateNew")]
-		public TMainForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.cfNone), In] __n42ae3995bb5a27f8201ec102 options) : base(AOwner, Dummy, options)
+		public TMainForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(FormCreateOptions.cfNone), In] FormCreateOptions options) : base(AOwner, Dummy, options)
 		{
 		}
 
 		#region itemTypes
 		/// <summary>
-		/// Factory through which the application creates this form; the single instance g is built
+		/// Factory through which the application creates this form; the single Instance is built
 		/// when the class is first used.
 		/// </summary>
-		public class MainFormFactory : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		public class MainFormFactory : TForm.MetaTForm
 		{
-			public static MainFormFactory g;
+			public static MainFormFactory Instance;
 
 			static MainFormFactory()
 			{
-				g = new MainFormFactory();
+				Instance = new MainFormFactory();
 			}
 
 			public MainFormFactory() : base()
 			{
 				FInstanceTypeHandle = typeof(TMainForm).TypeHandle;
-				FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				FClassParent = TForm.MetaTForm.Instance;
 			}
 
-			public override object __n44d8890f883820620ec58307(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				object Instance = new TMainForm(AOwner);
 				return Instance;
 			}
 
-			public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.cfNone), In] __n42ae3995bb5a27f8201ec102 options)
+			public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(FormCreateOptions.cfNone), In] FormCreateOptions options)
 			{
 				object Instance = new TMainForm(AOwner, Dummy, options);
 				return Instance;

@@ -108,14 +108,14 @@ namespace ParentForm
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MdiParentFactory: TForm.km
+        public class MdiParentFactory: TForm.MetaTForm
         {
 
             public static MdiParentFactory SharedInstance;
             public MdiParentFactory()
             {
                 FInstanceTypeHandle = typeof (TMDIParent).TypeHandle;
-                FClassParent = TForm.km.akr;
+                FClassParent = TForm.MetaTForm.Instance;
             }
 
             static MdiParentFactory()
@@ -124,13 +124,13 @@ namespace ParentForm
                 RuntimeHelpers.RunClassConstructor(typeof (TMDIParent).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new TMDIParent(AOwner);
                 return Result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
             {
                 object Result = new TMDIParent(AOwner, Dummy, Options);
                 return Result;

@@ -20,7 +20,7 @@ namespace Unit1
         /// Class-reference helper for TForm1, used by CreateForm to build the form.
         /// </summary>
         [CLSCompliant(false), ComVisible(false)]
-        public class TForm1_ClassProps : Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3
+        public class TForm1_ClassProps : Elrevia.Vcl.TForm.MetaTForm
         {
             public static TForm1_ClassProps Instance;
 
@@ -29,7 +29,7 @@ namespace Unit1
                 this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;
                 // Links to the TForm class reference as parent, so lookups through this reference
                 // reach TForm's class data.
-                this.FClassParent = Elrevia.Vcl.TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+                this.FClassParent = Elrevia.Vcl.TForm.MetaTForm.Instance;
             }
 
             static TForm1_ClassProps()
@@ -43,7 +43,7 @@ namespace Unit1
             /// <summary>
             /// Virtual constructor path: builds a TForm1 owned by AOwner, which then frees it.
             /// </summary>
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 return new TForm1(AOwner);
             }
@@ -52,7 +52,7 @@ namespace Unit1
             /// Overload that forwards the extra Dummy value and the form-creation argument to the
             /// matching TForm1 constructor.
             /// </summary>
-            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.__n42ae3995bb5a27f8201ec102))] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 f)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.FormCreateOptions))] Elrevia.Vcl.FormCreateOptions f)
             {
                 return new TForm1(AOwner, Dummy, f);
             }

@@ -30,25 +30,25 @@ namespace Unit1
 		public TLabel Label1;
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class MetaClass : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+		public class MetaClass : TForm.MetaTForm
 		{
-			public static TForm1.MetaClass e;
+			public static TForm1.MetaClass Instance;
 
 			public MetaClass()
 			{
 				this.FInstanceTypeHandle = typeof(TForm1).TypeHandle;
-				base.FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+				base.FClassParent = TForm.MetaTForm.Instance;
 			}
 
 			static MetaClass()
 			{
-				// Assigning e before forcing TForm1's class constructor means the instance already
+				// Assigning Instance before forcing TForm1's class constructor means the instance already
 				// exists when that constructor starts the unit initialization chain.
-				TForm1.MetaClass.e = new TForm1.MetaClass();
+				TForm1.MetaClass.Instance = new TForm1.MetaClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TForm1).TypeHandle);
 			}
 
-			public override object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+			public override object Create(System.ComponentModel.Component AOwner)
 			{
 				return (object)new TForm1(AOwner);
 			}
@@ -57,7 +57,7 @@ namespace Unit1
 			/// Forwards Dummy and i unchanged to the CreateNew constructor; both overrides return a
 			/// new TForm1 owned by AOwner.
 			/// </summary>
-			public override object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((__n42ae3995bb5a27f8201ec102)0)][Optional] __n42ae3995bb5a27f8201ec102 i)
+			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((FormCreateOptions)0)][Optional] FormCreateOptions i)
 			{
 				return (object)new TForm1(AOwner, Dummy, i);
 			}
@@ -76,7 +76,7 @@ namespace Unit1
 		}
 
 		[Elrevia.Delphi.TIdentifier("CreateNew")]
-		public TForm1(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((__n42ae3995bb5a27f8201ec102)0)][Optional] __n42ae3995bb5a27f8201ec102 i)
+		public TForm1(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((FormCreateOptions)0)][Optional] FormCreateOptions i)
             : base(AOwner, Dummy, i)
 		{
 		}

@@ -10,9 +10,9 @@ namespace Unit1
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
         public partial class MetaTForm1
-            : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+            : TForm.MetaTForm
         {
-            public static TForm1.MetaTForm1 g;
+            public static TForm1.MetaTForm1 Instance;
 
             /// <summary>
             /// Links this metaclass to TForm1 and names TForm's metaclass as its parent.
@@ -20,7 +20,7 @@ namespace Unit1
             public MetaTForm1()
             {
                 FInstanceTypeHandle = typeof(TForm1).TypeHandle;
-                FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TForm.MetaTForm.Instance;
             }
 
             /// <summary>
@@ -29,11 +29,11 @@ namespace Unit1
             /// </summary>
             static MetaTForm1()
             {
-                g = new TForm1.MetaTForm1();
+                Instance = new TForm1.MetaTForm1();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TForm1).TypeHandle);
             }
 
-            override public object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            override public object Create(System.ComponentModel.Component AOwner)
             {
                 TForm1 Result;
 
@@ -44,7 +44,7 @@ namespace Unit1
             /// <summary>
             /// Dummy and m default to zero and pass to the constructor unchanged.
             /// </summary>
-            override public object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.__n42ae3995bb5a27f8201ec102)0)] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 m)
+            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
             {
                 TForm1 Result;
 

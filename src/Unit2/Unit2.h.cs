@@ -31,7 +31,7 @@ namespace Unit2
         /// unchanged.
         /// </summary>
         [Elrevia.Delphi.TIdentifierAttribute("CreateNew")]
-        public TForm2(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.__n42ae3995bb5a27f8201ec102)0)] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 m)
+        public TForm2(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
             : base(AOwner, Dummy, m)
         {
         } // constructor Unit2.TForm2.CreateNew
@@ -39,9 +39,9 @@ namespace Unit2
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]
         public partial class MetaTForm2
-            : TForm.__n5b1e0a34e8ae09a62a0eb5a3
+            : TForm.MetaTForm
         {
-            public static TForm2.MetaTForm2 h;
+            public static TForm2.MetaTForm2 Instance;
 
             /// <summary>
             /// Links this metaclass to TForm2, with TForm's metaclass as parent.
@@ -49,7 +49,7 @@ namespace Unit2
             public MetaTForm2()
             {
                 FInstanceTypeHandle = typeof(TForm2).TypeHandle;
-                FClassParent = TForm.__n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
+                FClassParent = TForm.MetaTForm.Instance;
             }
 
             /// <summary>
@@ -58,11 +58,11 @@ namespace Unit2
             /// </summary>
             static MetaTForm2()
             {
-                h = new TForm2.MetaTForm2();
+                Instance = new TForm2.MetaTForm2();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TForm2).TypeHandle);
             }
 
-            override public object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
+            override public object Create(System.ComponentModel.Component AOwner)
             {
                 TForm2 Result;
 
@@ -70,7 +70,7 @@ namespace Unit2
                 return Result;
             }
 
-            override public object __n031d950c2947446590b0e203(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.__n42ae3995bb5a27f8201ec102)0)] Elrevia.Vcl.__n42ae3995bb5a27f8201ec102 m)
+            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
             {
                 TForm2 Result;
 

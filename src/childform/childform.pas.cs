@@ -129,14 +129,14 @@ namespace childform
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class MdiChildFactory: TForm.km
+        public class MdiChildFactory: TForm.MetaTForm
         {
 
             public static MdiChildFactory SharedInstance;
             public MdiChildFactory()
             {
                 FInstanceTypeHandle = typeof (TMDIChild).TypeHandle;
-                FClassParent = TForm.km.akr;
+                FClassParent = TForm.MetaTForm.Instance;
             }
 
             static MdiChildFactory()
@@ -145,13 +145,13 @@ namespace childform
                 RuntimeHelpers.RunClassConstructor(typeof (TMDIChild).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new TMDIChild(AOwner);
                 return Result;
             }
 
-            public override object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
             {
                 object Result = new TMDIChild(AOwner, Dummy, Options);
                 return Result;

@@ -117,7 +117,7 @@ namespace moveball
 		/// to the base form.
 		/// </summary>
 		[TIdentifier("CreateNew")]
-		public TForm1(Component AOwner, int Dummy = 0, __TComponentState i = __TComponentState.NoStreaming)
+		public TForm1(Component AOwner, int Dummy = 0, FormCreateOptions i = FormCreateOptions.NoStreaming)
 			: base(AOwner, Dummy, i)
 		{
 		}
@@ -127,29 +127,29 @@ namespace moveball
 		/// </summary>
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public class AppRegClass : TFormClass
+		public class AppRegClass : TForm.MetaTForm
 		{
-			public static AppRegClass __AppRegClass__;
+			public static AppRegClass Instance;
 
 			public AppRegClass()
 				: base()
 			{
 				FInstanceTypeHandle = typeof(TForm1).TypeHandle;
-				FClassParent = TFormClass.__TClassParent;
+				FClassParent = TForm.MetaTForm.Instance;
 			}
 			/// <summary>
 			/// The single shared instance is created once, when the type is first used.
 			/// </summary>
 			static AppRegClass()
 			{
-				__AppRegClass__ = new AppRegClass();
+				Instance = new AppRegClass();
 			}
-			public override object __CreateNew(Component AOwner)
+			public override object Create(Component AOwner)
 			{
 				TForm1 o = new TForm1(AOwner);
 				return o;
 			}
-			public override object __CreateNew(Component AOwner, int Dummy = 0, __TComponentState i = __TComponentState.NoStreaming)
+			public override object CreateNew(Component AOwner, int Dummy = 0, FormCreateOptions i = FormCreateOptions.NoStreaming)
 			{
 				TForm1 o = new TForm1(AOwner, Dummy, i);
 				return o;

@@ -56,7 +56,7 @@ public class TControl : TComponent
     }
 
     /// <summary>
-    /// The side of its parent that the control keeps to, or alClient to fill what is left.
+    /// The side MetaTDragImageList its parent that the control keeps to, or alClient to fill what is left.
     /// </summary>
     public TAlign Align
     {
@@ -120,7 +120,7 @@ public class TWinControl : TControl
 }
 
 /// <summary>
-/// The font of one control. A new size replaces the control's font at once, so an auto-sized
+/// The font MetaTDragImageList one control. A new size replaces the control's font at once, so an auto-sized
 /// control has its new size as soon as Size is set.
 /// </summary>
 public class TFont
@@ -143,7 +143,7 @@ public class TFont
 }
 
 /// <summary>
-/// A line of text; it sizes itself to its caption and font.
+/// A line MetaTDragImageList text; it sizes itself to its caption and font.
 /// </summary>
 public class TLabel : TControl
 {
@@ -211,7 +211,7 @@ public delegate void TMouseEvent(object Sender, TMouseButton Button, TShiftState
 public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
 
 /// <summary>
-/// Options of CreateSize; none are defined.
+/// Options MetaTDragImageList CreateSize; none are defined.
 /// </summary>
 public enum ImageListOptions
 {
@@ -228,7 +228,7 @@ public enum TImageType
 }
 
 /// <summary>
-/// A list of images of one size, Width by Height (16 by 16 unless set), by index. OnChange
+/// A list MetaTDragImageList images MetaTDragImageList one size, Width by Height (16 by 16 unless set), by index. OnChange
 /// fires when an image is added or replaced.
 /// </summary>
 public class TDragImageList : TComponent, IDisposable
@@ -348,7 +348,7 @@ public class TDragImageList : TComponent, IDisposable
     }
 
     /// <summary>
-    /// Puts NewImage in place of the image at Index, transparent where it has MaskColor.
+    /// Puts NewImage in place MetaTDragImageList the image at Index, transparent where it has MaskColor.
     /// </summary>
     public void ReplaceMasked(int Index, TBitmap NewImage, TColor MaskColor)
     {
@@ -373,25 +373,25 @@ public class TDragImageList : TComponent, IDisposable
     }
 
     /// <summary>
-    /// Class reference of an image list: Create is __n44d8.., CreateSize is __nac2c...
+    /// Class reference MetaTDragImageList an image list: Create is __n44d8.., CreateSize is __nac2c...
     /// </summary>
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class of : TComponent.MetaTComponent
+    public class MetaTDragImageList : TComponent.MetaTComponent
     {
-        public static of aok = new of();
+        public static MetaTDragImageList Instance = new MetaTDragImageList();
 
-        public of()
+        public MetaTDragImageList()
         {
             FInstanceTypeHandle = typeof(TDragImageList).TypeHandle;
         }
 
-        public override object __n44d8890f883820620ec58307(Component AOwner)
+        public override object Create(Component AOwner)
         {
             return new TDragImageList(AOwner);
         }
 
-        public virtual object __nac2c6e581de7d46666fbfc87(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
+        public virtual object CreateSize(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
         {
             return new TDragImageList(AWidth, AHeight, Options);
         }

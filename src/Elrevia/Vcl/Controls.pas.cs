@@ -237,14 +237,14 @@ namespace Elrevia.Vcl
 
         [CLSCompliant(false)]
         [ComVisible(false)]
-        public class ImageListFactory: TDragImageList.of
+        public class ImageListFactory: TDragImageList.MetaTDragImageList
         {
 
             public static ImageListFactory SharedInstance;
             public ImageListFactory()
             {
                 FInstanceTypeHandle = typeof (TImageList).TypeHandle;
-                FClassParent = TDragImageList.of.aok;
+                FClassParent = TDragImageList.MetaTDragImageList.Instance;
             }
 
             static ImageListFactory()
@@ -253,13 +253,13 @@ namespace Elrevia.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof (TImageList).TypeHandle);
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new TImageList(AOwner);
                 return Result;
             }
 
-            public override object __nac2c6e581de7d46666fbfc87(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
+            public override object CreateSize(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
             {
                 object Result = new TImageList(AWidth, AHeight, Options);
                 return Result;

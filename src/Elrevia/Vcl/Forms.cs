@@ -1,6 +1,3 @@
-global using FormCreateOptions = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
-global using __TComponentState = Elrevia.Vcl.__n42ae3995bb5a27f8201ec102;
-
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -14,7 +11,7 @@ namespace Elrevia.Vcl
 /// <summary>
 /// Options of CreateNew. NoStreaming is the same value under the name some forms use.
 /// </summary>
-public enum __n42ae3995bb5a27f8201ec102
+public enum FormCreateOptions
 {
     cfNone = 0,
     NoStreaming = 0
@@ -45,7 +42,7 @@ public class TCustomForm : TWinControl
     internal TCloseEvent FOnClose;
     internal TFormStyle FFormStyle;
 
-    public TCustomForm(Component AOwner) : this(AOwner, 0, __n42ae3995bb5a27f8201ec102.cfNone)
+    public TCustomForm(Component AOwner) : this(AOwner, 0, FormCreateOptions.cfNone)
     {
         TViewReader.ReadView(this);
         if (FOnCreate != null)
@@ -53,7 +50,7 @@ public class TCustomForm : TWinControl
     }
 
     [TIdentifier("CreateNew")]
-    public TCustomForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.cfNone)] __n42ae3995bb5a27f8201ec102 i)
+    public TCustomForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
         : base(AOwner, new WinForms.Form())
     {
         // The view's Left and Top place the window.
@@ -230,82 +227,34 @@ public class TForm : TCustomForm
     }
 
     [TIdentifier("CreateNew")]
-    public TForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.cfNone)] __n42ae3995bb5a27f8201ec102 i)
+    public TForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
         : base(AOwner, Dummy, i)
     {
     }
 
     /// <summary>
-    /// Class reference of a form: Create is __n44d8.., CreateNew is __n031d... Each form's own
-    /// subclass holds its own singleton.
+    /// Class reference of a form. Each form's own subclass holds its own singleton.
     /// </summary>
     [CLSCompliant(false)]
     [ComVisible(false)]
-    public class __n5b1e0a34e8ae09a62a0eb5a3 : TComponent.MetaTComponent
+    public class MetaTForm : TComponent.MetaTComponent
     {
-        public static __n5b1e0a34e8ae09a62a0eb5a3 __nb235c1e93c71e7796b98d39c = new __n5b1e0a34e8ae09a62a0eb5a3();
+        public static MetaTForm Instance = new MetaTForm();
 
-        public __n5b1e0a34e8ae09a62a0eb5a3()
+        public MetaTForm()
         {
             FInstanceTypeHandle = typeof(TForm).TypeHandle;
         }
 
-        public override object __n44d8890f883820620ec58307(Component AOwner)
+        public override object Create(Component AOwner)
         {
             return new TForm(AOwner);
         }
 
-        public virtual object __n031d950c2947446590b0e203(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(__n42ae3995bb5a27f8201ec102.cfNone)] __n42ae3995bb5a27f8201ec102 i)
+        public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
         {
             return new TForm(AOwner, Dummy, i);
         }
-    }
-
-    /// <summary>
-    /// The form class reference under its other spelling, with akr for its singleton.
-    /// </summary>
-    [CLSCompliant(false)]
-    [ComVisible(false)]
-    public class km : __n5b1e0a34e8ae09a62a0eb5a3
-    {
-        public static __n5b1e0a34e8ae09a62a0eb5a3 akr
-        {
-            get { return __nb235c1e93c71e7796b98d39c; }
-        }
-    }
-}
-
-/// <summary>
-/// The form class reference under its third spelling: __CreateNew stands for both Create and
-/// CreateNew, and __TClassParent for the singleton.
-/// </summary>
-[CLSCompliant(false)]
-[ComVisible(false)]
-public class TFormClass : TForm.__n5b1e0a34e8ae09a62a0eb5a3
-{
-    public static TForm.__n5b1e0a34e8ae09a62a0eb5a3 __TClassParent
-    {
-        get { return __nb235c1e93c71e7796b98d39c; }
-    }
-
-    public override object __n44d8890f883820620ec58307(Component AOwner)
-    {
-        return __CreateNew(AOwner);
-    }
-
-    public override object __n031d950c2947446590b0e203(Component AOwner, int Dummy, __n42ae3995bb5a27f8201ec102 i)
-    {
-        return __CreateNew(AOwner, Dummy, i);
-    }
-
-    public virtual object __CreateNew(Component AOwner)
-    {
-        return base.__n44d8890f883820620ec58307(AOwner);
-    }
-
-    public virtual object __CreateNew(Component AOwner, int Dummy = 0, __TComponentState i = __TComponentState.NoStreaming)
-    {
-        return base.__n031d950c2947446590b0e203(AOwner, Dummy, i);
     }
 }
 
@@ -333,7 +282,7 @@ public class TApplication : TComponent
     /// </summary>
     public void CreateForm(TComponent.MetaTComponent AInstanceClass, ref object AReference)
     {
-        object LInstance = AInstanceClass.__n44d8890f883820620ec58307(this);
+        object LInstance = AInstanceClass.Create(this);
         AReference = LInstance;
         if (FMainForm == null && LInstance is TCustomForm)
             FMainForm = (TCustomForm)LInstance;

@@ -134,7 +134,7 @@ namespace Elrevia.Vcl
         protected internal class IndexedImageListFactory: TImageList.ImageListFactory
         {
 
-            public static IndexedImageListFactory SharedInstance2;
+            public static IndexedImageListFactory SharedInstance;
             public IndexedImageListFactory()
             {
                 FInstanceTypeHandle = typeof (IndexedImageList).TypeHandle;
@@ -143,17 +143,17 @@ namespace Elrevia.Vcl
 
             static IndexedImageListFactory()
             {
-                SharedInstance2 = new IndexedImageListFactory();
+                SharedInstance = new IndexedImageListFactory();
                 RuntimeHelpers.RunClassConstructor(typeof (IndexedImageList).TypeHandle);
             }
 
-            public override object __nac2c6e581de7d46666fbfc87(int AWidth, int AHeight, [In, DefaultParameterValue(default(CreateSizeFlags))] CreateSizeFlags Flags)
+            public override object CreateSize(int AWidth, int AHeight, [In, DefaultParameterValue(default(CreateSizeFlags))] CreateSizeFlags Flags)
             {
                 object Result = new IndexedImageList(AWidth, AHeight, Flags);
                 return Result;
             }
 
-            public override object __n44d8890f883820620ec58307(Component AOwner)
+            public override object Create(Component AOwner)
             {
                 object Result = new IndexedImageList(AOwner);
                 return Result;

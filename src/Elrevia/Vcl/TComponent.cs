@@ -82,7 +82,7 @@ public class TComponent : Component
             FInstanceTypeHandle = typeof(TComponent).TypeHandle;
         }
 
-        public virtual object __n44d8890f883820620ec58307(Component AOwner)
+        public virtual object Create(Component AOwner)
         {
             return new TComponent(AOwner);
         }

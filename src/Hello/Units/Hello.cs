@@ -11,10 +11,10 @@ namespace Hello.Units
         public static bool b_large;
         static Hello()
         {
-            g();
+            Initialize();
         }
 
-        public static void g()
+        public static void Initialize()
         {
         }
     }

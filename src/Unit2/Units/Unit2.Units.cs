@@ -8,7 +8,7 @@ namespace Unit2.Units
         static public TForm2 Form2;
 
         /// <summary>
-        /// Runs once, before Form2 or j is first used. It forces each runtime unit's static
+        /// Runs once, before Form2 or Initialize is first used. It forces each runtime unit's static
         /// constructor so their state is ready before this unit's, and RunClassConstructor skips
         /// any that have already run.
         /// </summary>
@@ -27,10 +27,10 @@ namespace Unit2.Units
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Dialogs.Unit).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.StdCtrls.Unit).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Elrevia.Vcl.Buttons.Unit).TypeHandle);
-            j();
+            Initialize();
         }
 
-        public static void j()
+        public static void Initialize()
         {
         }
     }

@@ -14,10 +14,10 @@ namespace WinForm1.Units
             // setup is complete before this unit's initialisation.
             RuntimeHelpers.RunClassConstructor(typeof(global::Elrevia.Delphi.System.Unit).TypeHandle);
             // Runs only after the support unit is initialised.
-            ar();
+            Initialize();
         }
 
-        public static void ar()
+        public static void Initialize()
         {
         }
         

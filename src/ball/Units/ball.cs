@@ -17,7 +17,7 @@ namespace ball.Units
 		{
 			Forms.Application.Initialize();
 			object form = moveball.Form1;
-			Forms.Application.CreateForm(TForm1.AppRegClass.__AppRegClass__, ref form);
+			Forms.Application.CreateForm(TForm1.AppRegClass.Instance, ref form);
 			moveball.Form1 = form as TForm1;
 			Forms.Application.Run();
 		}

@@ -110,7 +110,7 @@ namespace localhost.webservice1
                 RuntimeHelpers.RunClassConstructor(typeof(TWebService1).TypeHandle);
             }
 
-            public virtual object __n44d8890f883820620ec58307()
+            public virtual object Create()
             {
                 return new TWebService1();
             }

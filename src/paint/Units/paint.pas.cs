@@ -12,7 +12,7 @@ namespace paint.Units
 		{
 			Elrevia.Vcl.Units.Forms.Application.Initialize();
 			object form = global::Main.Units.Main.MainForm;
-			Elrevia.Vcl.Units.Forms.Application.CreateForm(TMainForm.MainFormFactory.g, ref form);
+			Elrevia.Vcl.Units.Forms.Application.CreateForm(TMainForm.MainFormFactory.Instance, ref form);
 			global::Main.Units.Main.MainForm = form as TMainForm;
 			Elrevia.Vcl.Units.Forms.Application.Run();
 		}

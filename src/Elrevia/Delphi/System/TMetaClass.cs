@@ -86,22 +86,22 @@ public class TSubrangeAttribute : Attribute
     }
 
     [CLSCompliant(false), ComVisible(false)]
-    public class ak : TMetaClass
+    public class MetaTSubrangeAttribute : TMetaClass
     {
-        public static TSubrangeAttribute.ak ez;
+        public static TSubrangeAttribute.MetaTSubrangeAttribute Instance;
 
-        static ak()
+        static MetaTSubrangeAttribute()
         {
-            ez = new TSubrangeAttribute.ak();
+            Instance = new TSubrangeAttribute.MetaTSubrangeAttribute();
             RuntimeHelpers.RunClassConstructor(typeof(TSubrangeAttribute).TypeHandle);
         }
 
-        public ak()
+        public MetaTSubrangeAttribute()
         {
             FInstanceTypeHandle = typeof(TSubrangeAttribute).TypeHandle;
         }
 
-        public virtual Object __n44d8890f883820620ec58307()
+        public virtual Object Create()
         {
             return ((Object)(new TSubrangeAttribute()));
         }

@@ -77,30 +77,30 @@ namespace Elrevia.Delphi.System
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class al : TSubrangeAttribute.ak
+		public class MetaTUnsignedSubrangeAttribute : TSubrangeAttribute.MetaTSubrangeAttribute
 		{
-			static al() 
+			static MetaTUnsignedSubrangeAttribute() 
 			{
 				// The singleton is assigned before the outer type's static constructor is forced
 				// to run.
-				fa = new TUnsignedSubrangeAttribute.al();
+				Instance = new TUnsignedSubrangeAttribute.MetaTUnsignedSubrangeAttribute();
 				RuntimeHelpers.RunClassConstructor(typeof(TUnsignedSubrangeAttribute).TypeHandle);
 			}
-			public static TUnsignedSubrangeAttribute.al fa;
-			public al()
+			public static TUnsignedSubrangeAttribute.MetaTUnsignedSubrangeAttribute Instance;
+			public MetaTUnsignedSubrangeAttribute()
 			{
                 FInstanceTypeHandle = typeof(TUnsignedSubrangeAttribute).TypeHandle;
-				FClassParent = TSubrangeAttribute.ak.ez;
+				FClassParent = TSubrangeAttribute.MetaTSubrangeAttribute.Instance;
 			}
-			public virtual Object __n44d8890f883820620ec58307(UInt32 AMinValue, UInt32 AMaxValue, Type ABaseType)
+			public virtual Object Create(UInt32 AMinValue, UInt32 AMaxValue, Type ABaseType)
 			{
 				return ((Object)(new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
 			}
-			public virtual Object __n44d8890f883820620ec58307(UInt64 AMinValue, UInt64 AMaxValue, Type ABaseType)
+			public virtual Object Create(UInt64 AMinValue, UInt64 AMaxValue, Type ABaseType)
 			{
 				return ((Object)(new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
 			}
-			public override Object __n44d8890f883820620ec58307()
+			public override Object Create()
 			{
 				return ((Object)(new TUnsignedSubrangeAttribute()));
 			}
@@ -204,28 +204,28 @@ namespace Elrevia.Delphi.System
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class am : TSubrangeAttribute.ak
+		public class MetaTSignedSubrangeAttribute : TSubrangeAttribute.MetaTSubrangeAttribute
 		{
-			static am() 
+			static MetaTSignedSubrangeAttribute() 
 			{
-				fb = new TSignedSubrangeAttribute.am();
+				Instance = new TSignedSubrangeAttribute.MetaTSignedSubrangeAttribute();
 				RuntimeHelpers.RunClassConstructor(typeof(TSignedSubrangeAttribute).TypeHandle);
 			}
-			public static TSignedSubrangeAttribute.am fb;
-			public am()
+			public static TSignedSubrangeAttribute.MetaTSignedSubrangeAttribute Instance;
+			public MetaTSignedSubrangeAttribute()
 			{
                 FInstanceTypeHandle = typeof(TSignedSubrangeAttribute).TypeHandle;
-				FClassParent = TSubrangeAttribute.ak.ez;
+				FClassParent = TSubrangeAttribute.MetaTSubrangeAttribute.Instance;
 			}
-			public virtual Object __n44d8890f883820620ec58307(Int32 AMinValue, Int32 AMaxValue, Type ABaseType)
+			public virtual Object Create(Int32 AMinValue, Int32 AMaxValue, Type ABaseType)
 			{
 				return ((Object)(new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
 			}
-			public virtual Object __n44d8890f883820620ec58307(Int64 AMinValue, Int64 AMaxValue, Type ABaseType)
+			public virtual Object Create(Int64 AMinValue, Int64 AMaxValue, Type ABaseType)
 			{
 				return ((Object)(new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
 			}
-			public override Object __n44d8890f883820620ec58307()
+			public override Object Create()
 			{
 				return ((Object)(new TSignedSubrangeAttribute()));
 			}
@@ -248,7 +248,7 @@ namespace Elrevia.Vcl.Windows
 			LeadByte = new byte[12];
 		    DefaultChar = new byte[2];
 		}
-		public void co()
+		public void __Copy__()
 		{
 			// Clones the arrays so that copies of this struct no longer share buffers with the
 			// original.
@@ -463,27 +463,27 @@ namespace DataSet1Unit
 		}
 
 		[CLSCompliant(false), ComVisible(false)]
-		public class ao : Elrevia.Delphi.System.TMetaClass
+		public class MetaDataSet1 : Elrevia.Delphi.System.TMetaClass
 		{
-			static ao() 
+			static MetaDataSet1() 
 			{
-				fd = new DataSet1Unit.DataSet1.ao();
+				Instance = new DataSet1Unit.DataSet1.MetaDataSet1();
 				RuntimeHelpers.RunClassConstructor(typeof(DataSet1).TypeHandle);
 			}
-			public static DataSet1Unit.DataSet1.ao fd;
-			public ao()
+			public static DataSet1Unit.DataSet1.MetaDataSet1 Instance;
+			public MetaDataSet1()
 			{
                 FInstanceTypeHandle = typeof(DataSet1).TypeHandle;
 			}
-			public virtual Object __n44d8890f883820620ec58307()
+			public virtual Object Create()
 			{
 				return ((Object)(new DataSet1()));
 			}
-			protected virtual Object __n44d8890f883820620ec58307(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			protected virtual Object Create(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			{
 				return ((Object)(new DataSet1(info, context)));
 			}
-			public virtual Object __n44d8890f883820620ec58307(System.String dataSetName)
+			public virtual Object Create(System.String dataSetName)
 			{
 				return ((Object)(new DataSet1(dataSetName)));
 			}
@@ -501,19 +501,19 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class ce : Elrevia.Delphi.System.TMetaClass
+			public class MetaTableRowChangeEvent : Elrevia.Delphi.System.TMetaClass
 			{
-				static ce() 
+				static MetaTableRowChangeEvent() 
 				{
-					gr = new DataSet1Unit.DataSet1._TableRowChangeEvent.ce();
+					Instance = new DataSet1Unit.DataSet1._TableRowChangeEvent.MetaTableRowChangeEvent();
 					RuntimeHelpers.RunClassConstructor(typeof(_TableRowChangeEvent).TypeHandle);
 				}
-				public static DataSet1Unit.DataSet1._TableRowChangeEvent.ce gr;
-				public ce()
+				public static DataSet1Unit.DataSet1._TableRowChangeEvent.MetaTableRowChangeEvent Instance;
+				public MetaTableRowChangeEvent()
 				{
 					FInstanceTypeHandle = typeof(_TableRowChangeEvent).TypeHandle;
 				}
-				public virtual Object __n44d8890f883820620ec58307(DataSet1Unit.DataSet1._TableRow row, DataRowAction action)
+				public virtual Object Create(DataSet1Unit.DataSet1._TableRow row, DataRowAction action)
 				{
 					return ((Object)(new _TableRowChangeEvent(row, action)));
 				}
@@ -557,19 +557,19 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class cf : Elrevia.Delphi.System.TMetaClass
+			public class MetaTableRow : Elrevia.Delphi.System.TMetaClass
 			{
-				static cf() 
+				static MetaTableRow() 
 				{
-					gs = new DataSet1Unit.DataSet1._TableRow.cf();
+					Instance = new DataSet1Unit.DataSet1._TableRow.MetaTableRow();
 					RuntimeHelpers.RunClassConstructor(typeof(_TableRow).TypeHandle);
 				}
-				public static DataSet1Unit.DataSet1._TableRow.cf gs;
-				public cf()
+				public static DataSet1Unit.DataSet1._TableRow.MetaTableRow Instance;
+				public MetaTableRow()
 				{
 					FInstanceTypeHandle = typeof(_TableRow).TypeHandle;
 				}
-				internal virtual Object __n44d8890f883820620ec58307(System.Data.DataRowBuilder rb)
+				internal virtual Object Create(System.Data.DataRowBuilder rb)
 				{
 					return ((Object)(new _TableRow(rb)));
 				}
@@ -856,27 +856,27 @@ namespace DataSet1Unit
 				RuntimeHelpers.RunClassConstructor(typeof(Unit).TypeHandle);
 			}
 			[CLSCompliant(false), ComVisible(false)]
-			public class cg : Elrevia.Delphi.System.TMetaClass
+			public class MetaTableDataTable : Elrevia.Delphi.System.TMetaClass
 			{
-				static cg() 
+				static MetaTableDataTable() 
 				{
-					gt = new DataSet1Unit.DataSet1._TableDataTable.cg();
+					Instance = new DataSet1Unit.DataSet1._TableDataTable.MetaTableDataTable();
 					RuntimeHelpers.RunClassConstructor(typeof(_TableDataTable).TypeHandle);
 				}
-				public static DataSet1Unit.DataSet1._TableDataTable.cg gt;
-				public cg()
+				public static DataSet1Unit.DataSet1._TableDataTable.MetaTableDataTable Instance;
+				public MetaTableDataTable()
 				{
 					FInstanceTypeHandle = typeof(_TableDataTable).TypeHandle;
 				}
-				internal virtual Object __n44d8890f883820620ec58307()
+				internal virtual Object Create()
 				{
 					return ((Object)(new _TableDataTable()));
 				}
-				internal virtual Object __n44d8890f883820620ec58307(System.Data.DataTable table)
+				internal virtual Object Create(System.Data.DataTable table)
 				{
 					return ((Object)(new _TableDataTable(table)));
 				}
-				public virtual Object __n44d8890f883820620ec58307(System.String tableName)
+				public virtual Object Create(System.String tableName)
 				{
 					return ((Object)(new _TableDataTable(tableName)));
 				}

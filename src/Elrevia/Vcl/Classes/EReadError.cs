@@ -19,11 +19,11 @@ namespace Elrevia.Vcl.Classes {
 
     [CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class EReadErrorMeta : EFilerError.dh {
+    public class EReadErrorMeta : EFilerError.MetaEFilerError {
       public static EReadErrorMeta Instance = new EReadErrorMeta();
       public EReadErrorMeta() {
         FInstanceTypeHandle  = typeof(EReadError).TypeHandle ;
-        FClassParent = EFilerError.dh.zy  ;
+        FClassParent = EFilerError.MetaEFilerError.Instance  ;
       }
       static EReadErrorMeta()
       {
@@ -32,9 +32,9 @@ namespace Elrevia.Vcl.Classes {
         RuntimeHelpers.RunClassConstructor(typeof(EReadError).TypeHandle);
       }
 
-      public override object __n44d8890f883820620ec58307() { return new EReadError(); }
-      public override object __n44d8890f883820620ec58307(string message) { return new EReadError(message); }
-      public override object __n44d8890f883820620ec58307(string message, System.Exception innerException) { return new EReadError(message, innerException); }
+      public override object Create() { return new EReadError(); }
+      public override object Create(string message) { return new EReadError(message); }
+      public override object Create(string message, System.Exception innerException) { return new EReadError(message, innerException); }
     }
   }
 }

@@ -19,11 +19,11 @@ namespace Elrevia.Vcl.Classes {
 
     [CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class EWriteErrorMeta : EFilerError.dh {
+    public class EWriteErrorMeta : EFilerError.MetaEFilerError {
       public static EWriteErrorMeta Instance = new EWriteErrorMeta();
       public EWriteErrorMeta() {
         FInstanceTypeHandle  = typeof(EWriteError).TypeHandle ;
-        FClassParent = EFilerError.dh.zy  ;
+        FClassParent = EFilerError.MetaEFilerError.Instance  ;
       }
       static EWriteErrorMeta()
       {
@@ -32,9 +32,9 @@ namespace Elrevia.Vcl.Classes {
         RuntimeHelpers.RunClassConstructor(typeof(EWriteError).TypeHandle);
       }
 
-      public override object __n44d8890f883820620ec58307() { return new EWriteError(); }
-      public override object __n44d8890f883820620ec58307(string message) { return new EWriteError(message); }
-      public override object __n44d8890f883820620ec58307(string message, System.Exception innerException) { return new EWriteError(message, innerException); }
+      public override object Create() { return new EWriteError(); }
+      public override object Create(string message) { return new EWriteError(message); }
+      public override object Create(string message, System.Exception innerException) { return new EWriteError(message, innerException); }
     }
   }
 }

@@ -35,32 +35,32 @@ public class EFilerError : Exception
     }
 
     [CLSCompliant(false), ComVisible(false)]
-    public class dh : TMetaClass
+    public class MetaEFilerError : TMetaClass
     {
-        public static EFilerError.dh zy;
+        public static EFilerError.MetaEFilerError Instance;
 
-        static dh()
+        static MetaEFilerError()
         {
-            zy = new EFilerError.dh();
+            Instance = new EFilerError.MetaEFilerError();
             RuntimeHelpers.RunClassConstructor(typeof(EFilerError).TypeHandle);
         }
 
-        public dh()
+        public MetaEFilerError()
         {
             FInstanceTypeHandle = typeof(EFilerError).TypeHandle;
         }
 
-        public virtual object __n44d8890f883820620ec58307()
+        public virtual object Create()
         {
             return new EFilerError();
         }
 
-        public virtual object __n44d8890f883820620ec58307(string message)
+        public virtual object Create(string message)
         {
             return new EFilerError(message);
         }
 
-        public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
+        public virtual object Create(string message, Exception innerException)
         {
             return new EFilerError(message, innerException);
         }

@@ -33,11 +33,11 @@ namespace Elrevia.Vcl.TypInfo
 
         [ComVisible(false)]
         [CLSCompliant(false)]
-        public new class eh : EMethodPropertyError.eg
+        public new class MetaEMethodPropertyAccessError : EMethodPropertyError.MetaEMethodPropertyError
         {
-            public static eh aav;
+            public static MetaEMethodPropertyAccessError Instance;
 
-            public eh()
+            public MetaEMethodPropertyAccessError()
             : base()
             {
                 #region VCL2CS.RTTI.FInstanceTypeHandle
@@ -46,15 +46,15 @@ namespace Elrevia.Vcl.TypInfo
                 this.FInstanceTypeHandle = typeof(EMethodPropertyAccessError).TypeHandle;
                 #endregion
                 #region VCL2CS.RTTI.FClassParent
-                this.FClassParent = EMethodPropertyError.eg.aau;
+                this.FClassParent = EMethodPropertyError.MetaEMethodPropertyError.Instance;
                 #endregion
             }
 
-            static eh()
+            static MetaEMethodPropertyAccessError()
             {
                 // The shared instance is created first, and then the exception type's own class
                 // constructor is run.
-                aav = new EMethodPropertyAccessError.eh();
+                Instance = new EMethodPropertyAccessError.MetaEMethodPropertyAccessError();
 
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyAccessError).TypeHandle);
             }
@@ -63,17 +63,17 @@ namespace Elrevia.Vcl.TypInfo
             /// Each overload mirrors one public constructor, so callers can create this exception
             /// without naming its type.
             /// </summary>
-            public override Object __n44d8890f883820620ec58307()
+            public override Object Create()
             {
                 return new EMethodPropertyAccessError();
             }
 
-            public override Object __n44d8890f883820620ec58307(string message)
+            public override Object Create(string message)
             {
                 return new EMethodPropertyAccessError(message);
             }
 
-            public override Object __n44d8890f883820620ec58307(string message, System.Exception innerException)
+            public override Object Create(string message, System.Exception innerException)
             {
                 return new EMethodPropertyAccessError(message, innerException);
             }

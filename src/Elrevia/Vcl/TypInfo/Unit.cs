@@ -35,32 +35,32 @@ public class EMethodPropertyError : Exception
     }
 
     [CLSCompliant(false), ComVisible(false)]
-    public class eg : TMetaClass
+    public class MetaEMethodPropertyError : TMetaClass
     {
-        public static EMethodPropertyError.eg aau;
+        public static EMethodPropertyError.MetaEMethodPropertyError Instance;
 
-        static eg()
+        static MetaEMethodPropertyError()
         {
-            aau = new EMethodPropertyError.eg();
+            Instance = new EMethodPropertyError.MetaEMethodPropertyError();
             RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyError).TypeHandle);
         }
 
-        public eg()
+        public MetaEMethodPropertyError()
         {
             FInstanceTypeHandle = typeof(EMethodPropertyError).TypeHandle;
         }
 
-        public virtual object __n44d8890f883820620ec58307()
+        public virtual object Create()
         {
             return new EMethodPropertyError();
         }
 
-        public virtual object __n44d8890f883820620ec58307(string message)
+        public virtual object Create(string message)
         {
             return new EMethodPropertyError(message);
         }
 
-        public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
+        public virtual object Create(string message, Exception innerException)
         {
             return new EMethodPropertyError(message, innerException);
         }
