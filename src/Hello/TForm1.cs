@@ -78,14 +78,12 @@ namespace Hello
             
             public override object Create(System.ComponentModel.Component AOwner)
             {
-                object result = new TForm1(AOwner);
-                return result;
+                return new TForm1(AOwner);
             }
 
             public override object CreateNew(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions i)
             {
-                object result = new TForm1(AOwner, Dummy, i);
-                return result;
+                return new TForm1(AOwner, Dummy, i);
             }
         }
     }

@@ -415,14 +415,12 @@ namespace Main
 
 			public override object Create(Component AOwner)
 			{
-				object Instance = new TMainForm(AOwner);
-				return Instance;
+				return new TMainForm(AOwner);
 			}
 
 			public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [DefaultParameterValue(FormCreateOptions.cfNone), In] FormCreateOptions options)
 			{
-				object Instance = new TMainForm(AOwner, Dummy, options);
-				return Instance;
+				return new TMainForm(AOwner, Dummy, options);
 			}
 		}
 		#endregion

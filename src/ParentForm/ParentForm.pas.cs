@@ -126,14 +126,12 @@ namespace ParentForm
 
             public override object Create(Component AOwner)
             {
-                object Result = new TMDIParent(AOwner);
-                return Result;
+                return new TMDIParent(AOwner);
             }
 
             public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
             {
-                object Result = new TMDIParent(AOwner, Dummy, Options);
-                return Result;
+                return new TMDIParent(AOwner, Dummy, Options);
             }
         }
         #endregion

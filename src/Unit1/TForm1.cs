@@ -50,7 +50,7 @@ namespace Unit1
 
 			public override object Create(System.ComponentModel.Component AOwner)
 			{
-				return (object)new TForm1(AOwner);
+				return new TForm1(AOwner);
 			}
 
 			/// <summary>
@@ -59,7 +59,7 @@ namespace Unit1
 			/// </summary>
 			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((FormCreateOptions)0)][Optional] FormCreateOptions i)
 			{
-				return (object)new TForm1(AOwner, Dummy, i);
+				return new TForm1(AOwner, Dummy, i);
 			}
 		}
 

@@ -35,10 +35,7 @@ namespace Unit1
 
             override public object Create(System.ComponentModel.Component AOwner)
             {
-                TForm1 Result;
-
-                Result = new TForm1(AOwner);
-                return Result;
+                return new TForm1(AOwner);
             }
 
             /// <summary>
@@ -46,10 +43,7 @@ namespace Unit1
             /// </summary>
             override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
             {
-                TForm1 Result;
-
-                Result = new TForm1(AOwner, Dummy, m);
-                return Result;
+                return new TForm1(AOwner, Dummy, m);
             }
         } // TForm1.MetaTForm1
     } // TForm1

@@ -147,14 +147,12 @@ namespace childform
 
             public override object Create(Component AOwner)
             {
-                object Result = new TMDIChild(AOwner);
-                return Result;
+                return new TMDIChild(AOwner);
             }
 
             public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(default(FormCreateOptions))] FormCreateOptions Options)
             {
-                object Result = new TMDIChild(AOwner, Dummy, Options);
-                return Result;
+                return new TMDIChild(AOwner, Dummy, Options);
             }
         }
         #endregion

@@ -146,13 +146,11 @@ namespace moveball
 			}
 			public override object Create(Component AOwner)
 			{
-				TForm1 o = new TForm1(AOwner);
-				return o;
+				return new TForm1(AOwner);
 			}
 			public override object CreateNew(Component AOwner, int Dummy = 0, FormCreateOptions i = FormCreateOptions.NoStreaming)
 			{
-				TForm1 o = new TForm1(AOwner, Dummy, i);
-				return o;
+				return new TForm1(AOwner, Dummy, i);
 			}
 		}
 

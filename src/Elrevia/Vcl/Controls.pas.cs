@@ -255,14 +255,12 @@ namespace Elrevia.Vcl
 
             public override object Create(Component AOwner)
             {
-                object Result = new TImageList(AOwner);
-                return Result;
+                return new TImageList(AOwner);
             }
 
             public override object CreateSize(int AWidth, int AHeight, [In] [DefaultParameterValue(default(ImageListOptions))] ImageListOptions Options)
             {
-                object Result = new TImageList(AWidth, AHeight, Options);
-                return Result;
+                return new TImageList(AWidth, AHeight, Options);
             }
         }
         #endregion

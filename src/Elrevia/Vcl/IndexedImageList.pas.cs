@@ -149,14 +149,12 @@ namespace Elrevia.Vcl
 
             public override object CreateSize(int AWidth, int AHeight, [In, DefaultParameterValue(default(CreateSizeFlags))] CreateSizeFlags Flags)
             {
-                object Result = new IndexedImageList(AWidth, AHeight, Flags);
-                return Result;
+                return new IndexedImageList(AWidth, AHeight, Flags);
             }
 
             public override object Create(Component AOwner)
             {
-                object Result = new IndexedImageList(AOwner);
-                return Result;
+                return new IndexedImageList(AOwner);
             }
         }
         #endregion

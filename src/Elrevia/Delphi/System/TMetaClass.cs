@@ -103,7 +103,7 @@ public class TSubrangeAttribute : Attribute
 
         public virtual Object Create()
         {
-            return ((Object)(new TSubrangeAttribute()));
+            return new TSubrangeAttribute();
         }
     }
 }

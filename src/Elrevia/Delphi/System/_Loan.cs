@@ -94,15 +94,15 @@ namespace Elrevia.Delphi.System
 			}
 			public virtual Object Create(UInt32 AMinValue, UInt32 AMaxValue, Type ABaseType)
 			{
-				return ((Object)(new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
+				return new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType);
 			}
 			public virtual Object Create(UInt64 AMinValue, UInt64 AMaxValue, Type ABaseType)
 			{
-				return ((Object)(new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
+				return new TUnsignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType);
 			}
 			public override Object Create()
 			{
-				return ((Object)(new TUnsignedSubrangeAttribute()));
+				return new TUnsignedSubrangeAttribute();
 			}
 		}
     }
@@ -219,15 +219,15 @@ namespace Elrevia.Delphi.System
 			}
 			public virtual Object Create(Int32 AMinValue, Int32 AMaxValue, Type ABaseType)
 			{
-				return ((Object)(new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
+				return new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType);
 			}
 			public virtual Object Create(Int64 AMinValue, Int64 AMaxValue, Type ABaseType)
 			{
-				return ((Object)(new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType)));
+				return new TSignedSubrangeAttribute(AMinValue, AMaxValue, ABaseType);
 			}
 			public override Object Create()
 			{
-				return ((Object)(new TSignedSubrangeAttribute()));
+				return new TSignedSubrangeAttribute();
 			}
 		}
     }
@@ -477,15 +477,15 @@ namespace DataSet1Unit
 			}
 			public virtual Object Create()
 			{
-				return ((Object)(new DataSet1()));
+				return new DataSet1();
 			}
 			protected virtual Object Create(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 			{
-				return ((Object)(new DataSet1(info, context)));
+				return new DataSet1(info, context);
 			}
 			public virtual Object Create(System.String dataSetName)
 			{
-				return ((Object)(new DataSet1(dataSetName)));
+				return new DataSet1(dataSetName);
 			}
 		}
 
@@ -515,7 +515,7 @@ namespace DataSet1Unit
 				}
 				public virtual Object Create(DataSet1Unit.DataSet1._TableRow row, DataRowAction action)
 				{
-					return ((Object)(new _TableRowChangeEvent(row, action)));
+					return new _TableRowChangeEvent(row, action);
 				}
 			}
 			public _TableRowChangeEvent(_TableRow row, DataRowAction action)
@@ -571,7 +571,7 @@ namespace DataSet1Unit
 				}
 				internal virtual Object Create(System.Data.DataRowBuilder rb)
 				{
-					return ((Object)(new _TableRow(rb)));
+					return new _TableRow(rb);
 				}
 			}
 			[Browsable(false)]
@@ -870,15 +870,15 @@ namespace DataSet1Unit
 				}
 				internal virtual Object Create()
 				{
-					return ((Object)(new _TableDataTable()));
+					return new _TableDataTable();
 				}
 				internal virtual Object Create(System.Data.DataTable table)
 				{
-					return ((Object)(new _TableDataTable(table)));
+					return new _TableDataTable(table);
 				}
 				public virtual Object Create(System.String tableName)
 				{
-					return ((Object)(new _TableDataTable(tableName)));
+					return new _TableDataTable(tableName);
 				}
 			}
 			internal _TableDataTable() : 
