@@ -303,13 +303,13 @@ namespace Elrevia.Delphi.System
 
 		public override string ToString()
 		{
-			// Data is a byte buffer; Unit.kz converts it to a managed string.
-			return Unit.kz(Data);
+			// Data is a byte buffer; Unit.ShortStringToString converts it to a managed string.
+			return Unit.ShortStringToString(Data);
 		}
 
 		public string ToString(string AFormat, IFormatProvider AProvider)
 		{
-			return Unit.mb(Data, AFormat, AProvider);
+			return Unit.ShortStringToString(Data, AFormat, AProvider);
 		}
 	}
 }

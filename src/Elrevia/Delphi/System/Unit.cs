@@ -178,23 +178,23 @@ else
 /// <summary>
 /// A ShortString buffer holds its length in byte 0 and the characters after it.
 /// </summary>
-public static string kz(byte[] Data)
+public static string ShortStringToString(byte[] Data)
 {
 if (Data == null || Data.Length == 0)
    return "";
 return AnsiEncoding.GetString(Data, 1, Math.Min(Data[0], Data.Length - 1));
 }
 
-public static string mb(byte[] Data, string AFormat, IFormatProvider AProvider)
+public static string ShortStringToString(byte[] Data, string AFormat, IFormatProvider AProvider)
 {
-return kz(Data).ToString(AProvider);
+return ShortStringToString(Data).ToString(AProvider);
 }
 
 /// <summary>
 /// A resource string by its key "Namespace:Name": Name in the resource set named after the
 /// namespace, in the assembly of AUnitType.
 /// </summary>
-public static string gw(Type AUnitType, string AKey)
+public static string LoadResString(Type AUnitType, string AKey)
 {
 int LColon = AKey.IndexOf(':');
 return new ResourceManager(AKey.Substring(0, LColon), AUnitType.Assembly).GetString(AKey.Substring(LColon + 1));

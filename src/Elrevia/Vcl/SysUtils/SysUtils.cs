@@ -64,7 +64,7 @@ namespace Elrevia.Vcl.SysUtils
 			}
 			if (global::Elrevia.Delphi.System.Unit.CompareStrings(result, "") == 0)
 			{
-				result = global::Elrevia.Delphi.System.Unit.gw(typeof(global::Elrevia.Vcl.SysConst.Unit), "Elrevia.Vcl.SysConst:SUnknown");
+				result = global::Elrevia.Delphi.System.Unit.LoadResString(typeof(global::Elrevia.Vcl.SysConst.Unit), "Elrevia.Vcl.SysConst:SUnknown");
 			}
 			return result;
 		}
