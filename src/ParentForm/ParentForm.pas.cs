@@ -34,12 +34,8 @@ namespace ParentForm
         public void New1Click(Object Sender)
         {
             TMDIChild LChild;
-            int LCaption;
-            string LCaption1;
             LChild = new TMDIChild(Elrevia.Vcl.Units.Forms.Application);
-            LCaption = MDIChildCount;
-            LCaption1 = Convert.ToString(LCaption);
-            LChild.Caption = "文档" + LCaption1;
+            LChild.Caption = "文档" + Convert.ToString(MDIChildCount);
         }
 
         public void Close1Click(Object Sender)
