@@ -89,23 +89,23 @@ namespace MSDBGrid
             }
         }
         
-        public void UnboundWriteData(MSDBGrid.RowBuffer WriteLocation, ref object DataToWrite)
+        public void UnboundWriteData(MSDBGrid.RowBuffer RowBuf, ref object WriteLocation)
         {
             if (this.m_UnboundWriteDataDelegate != null)
             {
-                this.m_UnboundWriteDataDelegate(WriteLocation, ref DataToWrite);
+                this.m_UnboundWriteDataDelegate(RowBuf, ref WriteLocation);
             }
         }
         
         /// <summary>
-        /// WriteLocation is passed by ref and ReadPriorRows by value. If no handler is attached,
-        /// both the row buffer and WriteLocation are left as the grid passed them.
+        /// StartLocation is passed by ref and ReadPriorRows by value. If no handler is attached,
+        /// both the row buffer and StartLocation are left as the grid passed them.
         /// </summary>
-        public void UnboundReadData(MSDBGrid.RowBuffer RowBuf, ref object WriteLocation, bool ReadPriorRows)
+        public void UnboundReadData(MSDBGrid.RowBuffer RowBuf, ref object StartLocation, bool ReadPriorRows)
         {
             if (this.m_UnboundReadDataDelegate != null)
             {
-                this.m_UnboundReadDataDelegate(RowBuf, ref WriteLocation, ReadPriorRows);
+                this.m_UnboundReadDataDelegate(RowBuf, ref StartLocation, ReadPriorRows);
             }
         }
         

@@ -15,11 +15,11 @@ namespace WelveVio
         /// Each event method forwards only when its own delegate is set. Otherwise the call is
         /// ignored and any ref argument goes back to the component unchanged.
         /// </summary>
-        public void KeyDown(short KeyCode, short Shift, ref bool AllowFocus)
+        public void KeyDown(short KeyCode, short Shift, ref bool pvbOverridden)
         {
             if (this.m_KeyDownDelegate != null)
             {
-                this.m_KeyDownDelegate(KeyCode, Shift, ref AllowFocus);
+                this.m_KeyDownDelegate(KeyCode, Shift, ref pvbOverridden);
             }
         }
 
@@ -35,11 +35,11 @@ namespace WelveVio
             }
         }
 
-        public void KeyPress(ref short KeyCode)
+        public void KeyPress(ref short KeyAscii)
         {
             if (this.m_KeyPressDelegate != null)
             {
-                this.m_KeyPressDelegate(ref KeyCode);
+                this.m_KeyPressDelegate(ref KeyAscii);
             }
         }
 
@@ -67,79 +67,79 @@ namespace WelveVio
             }
         }
 
-        public void CellDimensionChanged(int Col, int Row, int Dimension)
+        public void CellDimensionChanged(int lRow, int lCol, int lNewLenght)
         {
             if (this.m_CellDimensionChangedDelegate != null)
             {
-                this.m_CellDimensionChangedDelegate(Col, Row, Dimension);
+                this.m_CellDimensionChangedDelegate(lRow, lCol, lNewLenght);
             }
         }
 
-        public void ScrollNotify(int ScrollBar, int ScrollCode, int Pos)
+        public void ScrollNotify(int eScrollBar, int lScrollRange, int lScrollPos)
         {
             if (this.m_ScrollNotifyDelegate != null)
             {
-                this.m_ScrollNotifyDelegate(ScrollBar, ScrollCode, Pos);
+                this.m_ScrollNotifyDelegate(eScrollBar, lScrollRange, lScrollPos);
             }
         }
 
-        public void FocusNotify(int ColOld, int RowOld, bool fFocusRect)
+        public void FocusNotify(int row, int col, bool interactive)
         {
             if (this.m_FocusNotifyDelegate != null)
             {
-                this.m_FocusNotifyDelegate(ColOld, RowOld, fFocusRect);
+                this.m_FocusNotifyDelegate(row, col, interactive);
             }
         }
 
-        public void SelectNotify(int Sheet, int ColFirst, int RowFirst, int ColLast, bool fSelect)
+        public void SelectNotify(int row, int col, int nRows, int nCols, bool interactive)
         {
             if (this.m_SelectNotifyDelegate != null)
             {
-                this.m_SelectNotifyDelegate(Sheet, ColFirst, RowFirst, ColLast, fSelect);
+                this.m_SelectNotifyDelegate(row, col, nRows, nCols, interactive);
             }
         }
 
-        public void PaintingNotify(bool fBeginPaint)
+        public void PaintingNotify(bool finishedPainting)
         {
             if (this.m_PaintingNotifyDelegate != null)
             {
-                this.m_PaintingNotifyDelegate(fBeginPaint);
+                this.m_PaintingNotifyDelegate(finishedPainting);
             }
         }
 
         /// <summary>
-        /// A handler can set retval to return a result to the component. Without a handler, retval
-        /// keeps the value the component passed in.
+        /// A handler can set processed to return a result to the component. Without a handler,
+        /// processed keeps the value the component passed in.
         /// </summary>
-        public void CellNotify(int Col, int Row, int Notify, ref bool retval)
+        public void CellNotify(int row, int col, int notification, ref bool processed)
         {
             if (this.m_CellNotifyDelegate != null)
             {
-                this.m_CellNotifyDelegate(Col, Row, Notify, ref retval);
+                this.m_CellNotifyDelegate(row, col, notification, ref processed);
             }
         }
 
         /// <summary>
-        /// iPass and retval come straight from the component. The handler's retval setting is what
-        /// the component sees after the call.
+        /// drawValueOptions and drawn come straight from the component. The handler's drawn setting
+        /// is what the component sees after the call.
         /// </summary>
-        public void DrawCell(int hDC, int Col, int Row, int Left, int Top, int Right, int Bottom, int iPass, ref bool retval)
+        public void DrawCell(int row, int col, int hDC, int left, int top, int right, int bottom, int drawValueOptions, ref bool drawn)
         {
             if (this.m_DrawCellDelegate != null)
             {
-                this.m_DrawCellDelegate(hDC, Col, Row, Left, Top, Right, Bottom, iPass, ref retval);
+                this.m_DrawCellDelegate(row, col, hDC, left, top, right, bottom, drawValueOptions, ref drawn);
             }
         }
 
         /// <summary>
-        /// The handler supplies the value through pValue. With no handler, pValue returns as
+        /// A handler supplies the cell's value by setting value. With no handler, value returns as
         /// passed.
         /// </summary>
-        public void RequestDeferredValue(int Col, int Row, ref object pValue)
+        public void RequestDeferredValue(int row, int col, ref object value)
         {
             if (this.m_RequestDeferredValueDelegate != null)
             {
-                this.m_RequestDeferredValueDelegate(Col, Row, ref pValue);
+                this.m_RequestDeferredValueDelegate(row, col, ref value);
             }
         }
 

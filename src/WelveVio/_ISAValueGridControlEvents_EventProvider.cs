@@ -13,7 +13,7 @@ namespace WelveVio
         /// subscription has its own Advise call and cookie. All add_ and remove_ methods lock on
         /// this instance so the list and the connection point change together.
         /// </summary>
-        public void add_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler D)
+        public void add_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -26,18 +26,18 @@ namespace WelveVio
                 }
                 // A new helper is made for every add, even for the same delegate. Adding one
                 // handler twice gives two advises, and it needs two removes.
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
                 // Advise runs before the helper is stored. If it throws, nothing is added to the
                 // list and the finally block still releases the lock.
-                this.m_ConnectionPoint.Advise(obj2, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is the only handle Unadvise accepts, so it must be kept on the
                 // helper.
-                obj2.m_dwCookie = num;
-                obj2.m_KeyUpDelegate = D;
+                helper.m_dwCookie = cookie;
+                helper.m_KeyUpDelegate = handler;
                 // The list lets remove_ find the helper's cookie, and it keeps the helper
                 // referenced while the component may still call it.
-                this.m_aEventSinkHelpers.Add(obj2);
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -45,7 +45,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler D)
+        public void remove_KeyUp(_ISAValueGridControlEvents_KeyUpEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -63,7 +63,7 @@ namespace WelveVio
                     // Only helpers holding a KeyUp delegate can match. Equals compares target and
                     // method, so an equivalent delegate instance also matches. Only the first
                     // match is removed.
-                    if (helper.m_KeyUpDelegate != null && helper.m_KeyUpDelegate.Equals(D))
+                    if (helper.m_KeyUpDelegate != null && helper.m_KeyUpDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         // The helper leaves the list before Unadvise. If Unadvise throws, the
@@ -88,7 +88,7 @@ namespace WelveVio
             }
         }
 
-        public void add_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler D)
+        public void add_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -97,12 +97,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_KeyPressDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_KeyPressDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -110,7 +110,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler D)
+        public void remove_KeyPress(_ISAValueGridControlEvents_KeyPressEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -125,7 +125,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal KeyPress delegate is removed.
-                    if (helper.m_KeyPressDelegate != null && helper.m_KeyPressDelegate.Equals(D))
+                    if (helper.m_KeyPressDelegate != null && helper.m_KeyPressDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -147,7 +147,7 @@ namespace WelveVio
             }
         }
 
-        public void add_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler D)
+        public void add_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -156,12 +156,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_KeyDownDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_KeyDownDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -169,7 +169,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler D)
+        public void remove_KeyDown(_ISAValueGridControlEvents_KeyDownEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -184,7 +184,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal KeyDown delegate is removed.
-                    if (helper.m_KeyDownDelegate != null && helper.m_KeyDownDelegate.Equals(D))
+                    if (helper.m_KeyDownDelegate != null && helper.m_KeyDownDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -206,7 +206,7 @@ namespace WelveVio
             }
         }
 
-        public void add_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler D)
+        public void add_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -215,12 +215,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_MouseUpDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_MouseUpDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -228,7 +228,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler D)
+        public void remove_MouseUp(_ISAValueGridControlEvents_MouseUpEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -243,7 +243,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal MouseUp delegate is removed.
-                    if (helper.m_MouseUpDelegate != null && helper.m_MouseUpDelegate.Equals(D))
+                    if (helper.m_MouseUpDelegate != null && helper.m_MouseUpDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -265,7 +265,7 @@ namespace WelveVio
             }
         }
 
-        public void add_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler D)
+        public void add_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -274,12 +274,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_MouseMoveDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_MouseMoveDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -287,7 +287,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler D)
+        public void remove_MouseMove(_ISAValueGridControlEvents_MouseMoveEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -302,7 +302,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal MouseMove delegate is removed.
-                    if (helper.m_MouseMoveDelegate != null && helper.m_MouseMoveDelegate.Equals(D))
+                    if (helper.m_MouseMoveDelegate != null && helper.m_MouseMoveDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -324,7 +324,7 @@ namespace WelveVio
             }
         }
 
-        public void add_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler D)
+        public void add_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -333,12 +333,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_MouseDownDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_MouseDownDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -346,7 +346,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler D)
+        public void remove_MouseDown(_ISAValueGridControlEvents_MouseDownEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -361,7 +361,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal MouseDown delegate is removed.
-                    if (helper.m_MouseDownDelegate != null && helper.m_MouseDownDelegate.Equals(D))
+                    if (helper.m_MouseDownDelegate != null && helper.m_MouseDownDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -383,7 +383,7 @@ namespace WelveVio
             }
         }
 
-        public void add_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler D)
+        public void add_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -392,12 +392,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_OnToolbarButtonClickedDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnToolbarButtonClickedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -405,7 +405,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler D)
+        public void remove_OnToolbarButtonClicked(_ISAValueGridControlEvents_OnToolbarButtonClickedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -421,7 +421,7 @@ namespace WelveVio
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal OnToolbarButtonClicked delegate is
                     // removed.
-                    if (helper.m_OnToolbarButtonClickedDelegate != null && helper.m_OnToolbarButtonClickedDelegate.Equals(D))
+                    if (helper.m_OnToolbarButtonClickedDelegate != null && helper.m_OnToolbarButtonClickedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -443,7 +443,7 @@ namespace WelveVio
             }
         }
 
-        public void add_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler D)
+        public void add_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -452,12 +452,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_OnDoubleClickedDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnDoubleClickedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -465,7 +465,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler D)
+        public void remove_OnDoubleClicked(_ISAValueGridControlEvents_OnDoubleClickedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -480,7 +480,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal OnDoubleClicked delegate is removed.
-                    if (helper.m_OnDoubleClickedDelegate != null && helper.m_OnDoubleClickedDelegate.Equals(D))
+                    if (helper.m_OnDoubleClickedDelegate != null && helper.m_OnDoubleClickedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -502,7 +502,7 @@ namespace WelveVio
             }
         }
 
-        public void add_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler D)
+        public void add_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -511,12 +511,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_OnSelectionChangedDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnSelectionChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -524,7 +524,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler D)
+        public void remove_OnSelectionChanged(_ISAValueGridControlEvents_OnSelectionChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -539,7 +539,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal OnSelectionChanged delegate is removed.
-                    if (helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(D))
+                    if (helper.m_OnSelectionChangedDelegate != null && helper.m_OnSelectionChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -561,7 +561,7 @@ namespace WelveVio
             }
         }
 
-        public void add_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler D)
+        public void add_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -570,12 +570,12 @@ namespace WelveVio
                 {
                     this.Init();
                 }
-                _ISAValueGridControlEvents_SinkHelper obj2 = new _ISAValueGridControlEvents_SinkHelper();
-                int num = 0;
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_OnContextMenuDelegate = D;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _ISAValueGridControlEvents_SinkHelper helper = new _ISAValueGridControlEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnContextMenuDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -583,7 +583,7 @@ namespace WelveVio
             }
         }
 
-        public void remove_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler D)
+        public void remove_OnContextMenu(_ISAValueGridControlEvents_OnContextMenuEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -598,7 +598,7 @@ namespace WelveVio
                 {
                     _ISAValueGridControlEvents_SinkHelper helper = (_ISAValueGridControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
                     // Only the first helper with an equal OnContextMenu delegate is removed.
-                    if (helper.m_OnContextMenuDelegate != null && helper.m_OnContextMenuDelegate.Equals(D))
+                    if (helper.m_OnContextMenuDelegate != null && helper.m_OnContextMenuDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -644,7 +644,7 @@ namespace WelveVio
             UCOMIConnectionPoint ppCP = null;
             // This identifies the outgoing event interface to look up in the container. The bytes
             // must match what the component publishes.
-            Guid gUID = new Guid(new byte[]
+            Guid guid = new Guid(new byte[]
             {
                 1,
                 192,
@@ -665,8 +665,8 @@ namespace WelveVio
             } );
             // The interop call throws if the container has no connection point for this interface.
             // In that case the fields stay unchanged and the calling add_ fails.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out ppCP);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
+            this.m_ConnectionPoint = ppCP;
             // Each Init starts a new, empty helper list, matching the connection point it just
             // acquired.
             this.m_aEventSinkHelpers = new ArrayList();

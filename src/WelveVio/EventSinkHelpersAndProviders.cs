@@ -62,7 +62,7 @@ namespace WelveVio
             // The GUID given here picks which event interface of the container to connect to. The
             // sink helper has to implement that interface for Advise to accept it.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
         public void add_OnDoubleClick(WelveVio._ILinkEditorEvents_OnDoubleClickEventHandler h)
@@ -81,7 +81,7 @@ namespace WelveVio
                 int cookie = 0;
                 // Advise runs before the delegate is stored and the helper is listed. If it
                 // throws, nothing is added to the list and no partly set up helper remains.
-                m_ConnectionPoint.Advise((Object)tmp, out cookie);
+                m_ConnectionPoint.Advise(tmp, out cookie);
                 // The cookie is kept on the helper because Unadvise needs it when the matching
                 // handler is removed.
                 tmp.m_dwCookie = cookie;
@@ -105,7 +105,7 @@ namespace WelveVio
                     _ILinkEditorEvents_SinkHelper currentHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Each helper carries a single delegate, so helpers created for other events
                     // of this interface have a null in this slot and are skipped here.
-                    if (currentHelper.m_OnDoubleClickDelegate != null && currentHelper.m_OnDoubleClickDelegate.Equals(h) == true)
+                    if (currentHelper.m_OnDoubleClickDelegate != null && currentHelper.m_OnDoubleClickDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(currentHelper.m_dwCookie);
@@ -135,7 +135,7 @@ namespace WelveVio
                     Init();
                 _ILinkEditorEvents_SinkHelper tmp = new _ILinkEditorEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((Object)tmp, out cookie);
+                m_ConnectionPoint.Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
                 tmp.m_OnSelectionChangeDelegate = h;
                 m_aEventSinkHelpers.Add(tmp);
@@ -151,7 +151,7 @@ namespace WelveVio
                 for (int i = 0; i < cEventSinks; i++)
                 {
                     _ILinkEditorEvents_SinkHelper currentHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (currentHelper.m_OnSelectionChangeDelegate != null && currentHelper.m_OnSelectionChangeDelegate.Equals(h) == true)
+                    if (currentHelper.m_OnSelectionChangeDelegate != null && currentHelper.m_OnSelectionChangeDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(currentHelper.m_dwCookie);
@@ -174,7 +174,7 @@ namespace WelveVio
                     Init();
                 _ILinkEditorEvents_SinkHelper tmp = new _ILinkEditorEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((Object)tmp, out cookie);
+                m_ConnectionPoint.Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
                 tmp.m_OnContextMenuDelegate = h;
                 m_aEventSinkHelpers.Add(tmp);
@@ -190,7 +190,7 @@ namespace WelveVio
                 for (int i = 0; i < cEventSinks; i++)
                 {
                     _ILinkEditorEvents_SinkHelper currentHelper = (_ILinkEditorEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (currentHelper.m_OnContextMenuDelegate != null && currentHelper.m_OnContextMenuDelegate.Equals(h) == true)
+                    if (currentHelper.m_OnContextMenuDelegate != null && currentHelper.m_OnContextMenuDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(currentHelper.m_dwCookie);
@@ -256,7 +256,7 @@ namespace WelveVio
             {0xBF, 0xED, 0xC5, 0x3D, 0x59, 0xA9, 0xC9, 0x4C, 0x90, 0x42, 0x72, 
                 0x44, 0x9D, 0xCF, 0xC2, 0xDC});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
         public _IItemEditEvents_EventProvider(Object container)
@@ -306,7 +306,7 @@ namespace WelveVio
             {0x43, 0x1B, 0x65, 0xDC, 0x9A, 0xE, 0xD4, 0x11, 0x8C, 0xF0, 0, 
                 0xA0, 0xC9, 0xE7, 0x19, 0x19});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
         public void add_OnListChanged(WelveVio._IRecentFilesEvents_OnListChangedEventHandler h)
@@ -319,7 +319,7 @@ namespace WelveVio
                 int cookie = 0;
                 // One helper and one cookie per handler, and the delegate is stored only after
                 // Advise succeeds.
-                m_ConnectionPoint.Advise((Object)tmp, out cookie);
+                m_ConnectionPoint.Advise(tmp, out cookie);
                 tmp.m_dwCookie = cookie;
                 tmp.m_OnListChangedDelegate = h;
                 m_aEventSinkHelpers.Add(tmp);
@@ -337,7 +337,7 @@ namespace WelveVio
                 for (int i = 0; i < cEventSinks; i++)
                 {
                     _IRecentFilesEvents_SinkHelper currentHelper = (_IRecentFilesEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (currentHelper.m_OnListChangedDelegate != null && currentHelper.m_OnListChangedDelegate.Equals(h) == true)
+                    if (currentHelper.m_OnListChangedDelegate != null && currentHelper.m_OnListChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(currentHelper.m_dwCookie);

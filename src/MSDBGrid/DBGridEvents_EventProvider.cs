@@ -1,6 +1,5 @@
 namespace MSDBGrid {
     using System;
-    using MSDBGrid;
     using System.Collections;
     using System.Runtime.InteropServices;
 
@@ -25,7 +24,7 @@ namespace MSDBGrid {
             // If the container has no connection point for this identifier, the interop call
             // throws. m_ConnectionPoint then stays null, and the next add tries Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             // A fresh list is made on every connect, because the last remove sets the old list to
             // null rather than clearing it.
             m_aEventSinkHelpers = new ArrayList();

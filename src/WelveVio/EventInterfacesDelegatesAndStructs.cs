@@ -111,32 +111,32 @@ namespace WelveVio
         /// ref object lets the handler supply the value the grid asked for by writing it back into
         /// the VARIANT.
         /// </summary>
-        [DispId((int)0x7d0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x7d0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void RequestDeferredValue([In] int row, [In] int col, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object value);
         /// <summary>
         /// Setting drawn to true reports that the handler painted the cell; hDC is a device context
         /// handle passed as a 32-bit int.
         /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId((int)0x7d2)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x7d2)]
         void DrawCell([In] int row, [In] int col, [In] int hDC, [In] int left, [In] int top, [In] int right, [In] int bottom, [In] int drawValueOptions, [In, Out] ref bool drawn);
         /// <summary>
         /// Setting processed to true reports that the handler consumed the notification.
         /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId((int)0x7d3)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x7d3)]
         void CellNotify([In] int row, [In] int col, [In] int notification, [In, Out] ref bool processed);
-        [DispId((int)0x7d1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x7d1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void PaintingNotify([In] bool finishedPainting);
-        [DispId((int)0x7d4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x7d4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void SelectNotify([In] int row, [In] int col, [In] int nRows, [In] int nCols, [In] bool interactive);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId((int)0x7d5)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x7d5)]
         void FocusNotify([In] int row, [In] int col, [In] bool interactive);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId((int)0x7d6)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x7d6)]
         void ScrollNotify([In] int eScrollBar, [In] int lScrollRange, [In] int lScrollPos);
         /// <summary>
         /// The parameter name is kept as declared because delegate and event signatures elsewhere
         /// repeat it.
         /// </summary>
-        [DispId((int)0x7d7), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x7d7), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CellDimensionChanged([In] int lRow, [In] int lCol, [In] int lNewLenght);
         /// <summary>
         /// Negative DispIds are the standard stock OLE control events, here mouse and key events.
@@ -158,7 +158,7 @@ namespace WelveVio
         /// This KeyDown uses a custom DispId and an out flag instead of the stock -602 signature;
         /// setting pvbOverridden to true reports that the handler took over the default handling.
         /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId((int)0x7d8)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x7d8)]
         void KeyDown([In] short KeyCode, [In] short Shift, out bool pvbOverridden);
     }
 
