@@ -55,7 +55,7 @@ namespace Hello
         }
 
         [Elrevia.Delphi.TIdentifierAttribute("CreateNew")]
-        public TForm1(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions i) : base(AOwner, Dummy, i)
+        public TForm1(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Elrevia.Vcl.FormCreateOptions.cfNone)] Elrevia.Vcl.FormCreateOptions Options) : base(AOwner, Dummy, Options)
         {
         }
 
@@ -81,9 +81,9 @@ namespace Hello
                 return new TForm1(AOwner);
             }
 
-            public override object CreateNew(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions i)
+            public override object CreateNew(Component AOwner, [System.Runtime.InteropServices.DefaultParameterValue(0)] int Dummy, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(Elrevia.Vcl.FormCreateOptions.cfNone)] Elrevia.Vcl.FormCreateOptions Options)
             {
-                return new TForm1(AOwner, Dummy, i);
+                return new TForm1(AOwner, Dummy, Options);
             }
         }
     }

@@ -39,11 +39,11 @@ namespace Unit1
             }
 
             /// <summary>
-            /// Dummy and m default to zero and pass to the constructor unchanged.
+            /// Dummy and Options default to zero and pass to the constructor unchanged.
             /// </summary>
-            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
+            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue(Elrevia.Vcl.FormCreateOptions.cfNone)] Elrevia.Vcl.FormCreateOptions Options)
             {
-                return new TForm1(AOwner, Dummy, m);
+                return new TForm1(AOwner, Dummy, Options);
             }
         } // TForm1.MetaTForm1
     } // TForm1

@@ -54,12 +54,12 @@ namespace Unit1
 			}
 
 			/// <summary>
-			/// Forwards Dummy and i unchanged to the CreateNew constructor; both overrides return a
+			/// Forwards Dummy and Options unchanged to the CreateNew constructor; both overrides return a
 			/// new TForm1 owned by AOwner.
 			/// </summary>
-			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((FormCreateOptions)0)][Optional] FormCreateOptions i)
+			public override object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue(FormCreateOptions.cfNone)][Optional] FormCreateOptions Options)
 			{
-				return new TForm1(AOwner, Dummy, i);
+				return new TForm1(AOwner, Dummy, Options);
 			}
 		}
 
@@ -76,8 +76,8 @@ namespace Unit1
 		}
 
 		[Elrevia.Delphi.TIdentifier("CreateNew")]
-		public TForm1(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue((FormCreateOptions)0)][Optional] FormCreateOptions i)
-            : base(AOwner, Dummy, i)
+		public TForm1(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)][Optional] int Dummy, [In][DefaultParameterValue(FormCreateOptions.cfNone)][Optional] FormCreateOptions Options)
+            : base(AOwner, Dummy, Options)
 		{
 		}
 	}

@@ -52,9 +52,9 @@ namespace Unit1
             /// Overload that forwards the extra Dummy value and the form-creation argument to the
             /// matching TForm1 constructor.
             /// </summary>
-            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.FormCreateOptions))] Elrevia.Vcl.FormCreateOptions f)
+            public override object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In, DefaultParameterValue(default(Elrevia.Vcl.FormCreateOptions))] Elrevia.Vcl.FormCreateOptions Options)
             {
-                return new TForm1(AOwner, Dummy, f);
+                return new TForm1(AOwner, Dummy, Options);
             }
         }
     }

@@ -27,12 +27,12 @@ namespace Unit2
         }
 
         /// <summary>
-        /// Named CreateNew for Delphi callers; Dummy and m default to zero and reach the base
+        /// Named CreateNew for Delphi callers; Dummy and Options default to zero and reach the base
         /// unchanged.
         /// </summary>
         [Elrevia.Delphi.TIdentifierAttribute("CreateNew")]
-        public TForm2(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
-            : base(AOwner, Dummy, m)
+        public TForm2(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue(Elrevia.Vcl.FormCreateOptions.cfNone)] Elrevia.Vcl.FormCreateOptions Options)
+            : base(AOwner, Dummy, Options)
         {
         } // constructor Unit2.TForm2.CreateNew
 
@@ -70,11 +70,11 @@ namespace Unit2
                 return Result;
             }
 
-            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue((Elrevia.Vcl.FormCreateOptions)0)] Elrevia.Vcl.FormCreateOptions m)
+            override public object CreateNew(System.ComponentModel.Component AOwner, [DefaultParameterValue(0)] int Dummy, [In][DefaultParameterValue(Elrevia.Vcl.FormCreateOptions.cfNone)] Elrevia.Vcl.FormCreateOptions Options)
             {
                 TForm2 Result;
 
-                Result = new TForm2(AOwner, Dummy, m);
+                Result = new TForm2(AOwner, Dummy, Options);
                 return Result;
             }
         } // TForm2.MetaTForm2

@@ -117,8 +117,8 @@ namespace moveball
 		/// to the base form.
 		/// </summary>
 		[TIdentifier("CreateNew")]
-		public TForm1(Component AOwner, int Dummy = 0, FormCreateOptions i = FormCreateOptions.NoStreaming)
-			: base(AOwner, Dummy, i)
+		public TForm1(Component AOwner, int Dummy = 0, FormCreateOptions Options = FormCreateOptions.NoStreaming)
+			: base(AOwner, Dummy, Options)
 		{
 		}
 
@@ -148,9 +148,9 @@ namespace moveball
 			{
 				return new TForm1(AOwner);
 			}
-			public override object CreateNew(Component AOwner, int Dummy = 0, FormCreateOptions i = FormCreateOptions.NoStreaming)
+			public override object CreateNew(Component AOwner, int Dummy = 0, FormCreateOptions Options = FormCreateOptions.NoStreaming)
 			{
-				return new TForm1(AOwner, Dummy, i);
+				return new TForm1(AOwner, Dummy, Options);
 			}
 		}
 

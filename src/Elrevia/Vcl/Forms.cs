@@ -50,7 +50,7 @@ public class TCustomForm : TWinControl
     }
 
     [TIdentifier("CreateNew")]
-    public TCustomForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
+    public TCustomForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions Options)
         : base(AOwner, new WinForms.Form())
     {
         // The view's Left and Top place the window.
@@ -227,8 +227,8 @@ public class TForm : TCustomForm
     }
 
     [TIdentifier("CreateNew")]
-    public TForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
-        : base(AOwner, Dummy, i)
+    public TForm(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions Options)
+        : base(AOwner, Dummy, Options)
     {
     }
 
@@ -251,9 +251,9 @@ public class TForm : TCustomForm
             return new TForm(AOwner);
         }
 
-        public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions i)
+        public virtual object CreateNew(Component AOwner, [DefaultParameterValue(0)] int Dummy, [In] [DefaultParameterValue(FormCreateOptions.cfNone)] FormCreateOptions Options)
         {
-            return new TForm(AOwner, Dummy, i);
+            return new TForm(AOwner, Dummy, Options);
         }
     }
 }
