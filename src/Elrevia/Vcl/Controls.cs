@@ -1,5 +1,3 @@
-global using CreateSizeFlags = Elrevia.Vcl.ImageListOptions;
-
 using System;
 using System.ComponentModel;
 using System.Collections;
@@ -56,7 +54,7 @@ public class TControl : TComponent
     }
 
     /// <summary>
-    /// The side MetaTDragImageList its parent that the control keeps to, or alClient to fill what is left.
+    /// The side of its parent that the control keeps to, or alClient to fill what is left.
     /// </summary>
     public TAlign Align
     {
@@ -120,7 +118,7 @@ public class TWinControl : TControl
 }
 
 /// <summary>
-/// The font MetaTDragImageList one control. A new size replaces the control's font at once, so an auto-sized
+/// The font of one control. A new size replaces the control's font at once, so an auto-sized
 /// control has its new size as soon as Size is set.
 /// </summary>
 public class TFont
@@ -143,7 +141,7 @@ public class TFont
 }
 
 /// <summary>
-/// A line MetaTDragImageList text; it sizes itself to its caption and font.
+/// A line of text; it sizes itself to its caption and font.
 /// </summary>
 public class TLabel : TControl
 {
@@ -211,7 +209,7 @@ public delegate void TMouseEvent(object Sender, TMouseButton Button, TShiftState
 public delegate void TMouseMoveEvent(object Sender, TShiftState Shift, int X, int Y);
 
 /// <summary>
-/// Options MetaTDragImageList CreateSize; none are defined.
+/// Options of CreateSize; none are defined.
 /// </summary>
 public enum ImageListOptions
 {
@@ -228,7 +226,7 @@ public enum TImageType
 }
 
 /// <summary>
-/// A list MetaTDragImageList images MetaTDragImageList one size, Width by Height (16 by 16 unless set), by index. OnChange
+/// A list of images of one size, Width by Height (16 by 16 unless set), by index. OnChange
 /// fires when an image is added or replaced.
 /// </summary>
 public class TDragImageList : TComponent, IDisposable
@@ -348,7 +346,7 @@ public class TDragImageList : TComponent, IDisposable
     }
 
     /// <summary>
-    /// Puts NewImage in place MetaTDragImageList the image at Index, transparent where it has MaskColor.
+    /// Puts NewImage in place of the image at Index, transparent where it has MaskColor.
     /// </summary>
     public void ReplaceMasked(int Index, TBitmap NewImage, TColor MaskColor)
     {
@@ -373,7 +371,7 @@ public class TDragImageList : TComponent, IDisposable
     }
 
     /// <summary>
-    /// Class reference MetaTDragImageList an image list: Create is __n44d8.., CreateSize is __nac2c...
+    /// Class reference of an image list.
     /// </summary>
     [CLSCompliant(false)]
     [ComVisible(false)]

@@ -54,7 +54,7 @@ namespace Elrevia.Vcl
         }
 
         [TIdentifier("CreateSize")]
-        public IndexedImageList(int AWidth, int AHeight, [In, DefaultParameterValue(default(CreateSizeFlags))] CreateSizeFlags Flags): base(AWidth, AHeight, default(ImageListOptions))
+        public IndexedImageList(int AWidth, int AHeight, [In, DefaultParameterValue(default(ImageListOptions))] ImageListOptions Flags): base(AWidth, AHeight, default(ImageListOptions))
         {
             Used = new TBits();
         }
@@ -147,7 +147,7 @@ namespace Elrevia.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof (IndexedImageList).TypeHandle);
             }
 
-            public override object CreateSize(int AWidth, int AHeight, [In, DefaultParameterValue(default(CreateSizeFlags))] CreateSizeFlags Flags)
+            public override object CreateSize(int AWidth, int AHeight, [In, DefaultParameterValue(default(ImageListOptions))] ImageListOptions Flags)
             {
                 return new IndexedImageList(AWidth, AHeight, Flags);
             }
