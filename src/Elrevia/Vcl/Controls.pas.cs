@@ -25,9 +25,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                TColor Result;
-                Result = base.BlendColor;
-                return Result;
+                return base.BlendColor;
             }
             set
             {
@@ -46,9 +44,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                TColor Result;
-                Result = base.BkColor;
-                return Result;
+                return base.BkColor;
             }
             set
             {
@@ -65,9 +61,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                int Result;
-                Result = base.AllocBy;
-                return Result;
+                return base.AllocBy;
             }
             set
             {
@@ -84,9 +78,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                TDrawingStyle Result;
-                Result = base.DrawingStyle;
-                return Result;
+                return base.DrawingStyle;
             }
             set
             {
@@ -100,9 +92,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                int Result;
-                Result = base.Height;
-                return Result;
+                return base.Height;
             }
             set
             {
@@ -116,9 +106,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                TImageType Result;
-                Result = base.ImageType;
-                return Result;
+                return base.ImageType;
             }
             set
             {
@@ -135,9 +123,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                bool Result;
-                Result = base.Masked;
-                return Result;
+                return base.Masked;
             }
             set
             {
@@ -152,9 +138,7 @@ namespace Elrevia.Vcl
         [MethodImpl(MethodImplOptions.Synchronized)]
         public new TNotifyEvent get_OnChange()
         {
-            TNotifyEvent Result;
-            Result = base.get_OnChange();
-            return Result;
+            return base.get_OnChange();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -186,9 +170,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                bool Result;
-                Result = base.ShareImages;
-                return Result;
+                return base.ShareImages;
             }
             set
             {
@@ -202,9 +184,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                int Result;
-                Result = base.Width;
-                return Result;
+                return base.Width;
             }
             set
             {

@@ -107,9 +107,7 @@ namespace Elrevia.Vcl
         {
             get
             {
-                int Result;
-                Result = FCount;
-                return Result;
+                return FCount;
             }
         }
         #endregion

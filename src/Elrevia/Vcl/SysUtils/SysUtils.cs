@@ -23,30 +23,22 @@ namespace Elrevia.Vcl.SysUtils
 		
 		internal string GetExt(int Index)
 		{
-			string result;
-			result = FSysLangs[Index].FExt;
-			return result;
+			return FSysLangs[Index].FExt;
 		}
 
 		internal string GetID(int Index)
 		{
-			string result;
-			result = Unit.HexDisplayPrefix + Unit.IntToHex((long) FSysLangs[Index].FLCID, 8);
-			return result;
+			return Unit.HexDisplayPrefix + Unit.IntToHex((long) FSysLangs[Index].FLCID, 8);
 		}
 
 		internal uint GetLCID(int Index)
 		{
-			uint result;
-			result = FSysLangs[Index].FLCID;
-			return result;
+			return FSysLangs[Index].FLCID;
 		}
 
 		internal string GetName(int Index)
 		{
-			string result;
-			result = FSysLangs[Index].FName;
-			return result;
+			return FSysLangs[Index].FName;
 		}
 
 		internal string GetNameFromLocaleID(uint ID)
@@ -71,16 +63,12 @@ namespace Elrevia.Vcl.SysUtils
 
 		internal string GetNameFromLCID([In] string ID)
 		{
-			string result;
-			result = get_NameFromLocaleID((uint) Unit.StrToIntDef(ID, 0));
-			return result;
+			return get_NameFromLocaleID((uint) Unit.StrToIntDef(ID, 0));
 		}
 
 		internal int GetCount()
 		{
-			int result;
-			result = (FSysLangs != null ? FSysLangs.Length : 0) - 1 + 1;
-			return result;
+			return (FSysLangs != null ? FSysLangs.Length : 0) - 1 + 1;
 		}
 
 		public TLanguages()
@@ -140,37 +128,27 @@ namespace Elrevia.Vcl.SysUtils
 
 		public string get_NameFromLocaleID(uint ID)
 		{
-			string result;
-			result = GetNameFromLocaleID(ID);
-			return result;
+			return GetNameFromLocaleID(ID);
 		}
 
 		public string get_NameFromLCID([In] string ID)
 		{
-			string result;
-			result = GetNameFromLCID(ID);
-			return result;
+			return GetNameFromLCID(ID);
 		}
 
 		public string get_ID(int Index)
 		{
-			string result;
-			result = GetID(Index);
-			return result;
+			return GetID(Index);
 		}
 
 		public uint get_LocaleID(int Index)
 		{
-			uint result;
-			result = GetLCID(Index);
-			return result;
+			return GetLCID(Index);
 		}
 
 		public string get_Ext(int Index)
 		{
-			string result;
-			result = GetExt(Index);
-			return result;
+			return GetExt(Index);
 		}
 		public void Free()
 		{
@@ -343,9 +321,7 @@ namespace Elrevia.Vcl.SysUtils
 
 		internal static int GetHelpContext(Exception Self)
 		{
-			int result;
-			result = Unit.StrToIntDef(Self.HelpLink, 0);
-			return result;
+			return Unit.StrToIntDef(Self.HelpLink, 0);
 		}
 
 		internal static void SetHelpContext(Exception Self, int AHelpContext)
@@ -355,9 +331,7 @@ namespace Elrevia.Vcl.SysUtils
 
 		public static int get_HelpContext(Exception Self)
 		{
-			int result;
-			result = GetHelpContext(Self);
-			return result;
+			return GetHelpContext(Self);
 		}
 
 		public static void set_HelpContext(Exception Self, int AHelpContext)
@@ -367,9 +341,7 @@ namespace Elrevia.Vcl.SysUtils
 
 		public static Exception CreateFmt(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg, [In] params object[] Args)
 		{
-			Exception result;
-			result = CreateMsg(Self, Unit.Format(Msg, Args));
-			return result;
+			return CreateMsg(Self, Unit.Format(Msg, Args));
 		}
 
 		public static Exception CreateHelp(global::Elrevia.Delphi.System.TMetaClass Self, [In] string Msg, int AHelpContext)
@@ -689,9 +661,7 @@ namespace Elrevia.Vcl.SysUtils
 		
 		internal int GetRevisionLevel()
 		{
-			int result;
-			result = FReaderWriterLock.WriterSeqNum;
-			return result;
+			return FReaderWriterLock.WriterSeqNum;
 		}
 
 		public TMultiReadExclusiveWriteSynchronizer()
