@@ -68,7 +68,7 @@ namespace Elrevia.Vcl.SysUtils
 
 		internal int GetCount()
 		{
-			return (FSysLangs != null ? FSysLangs.Length : 0) - 1 + 1;
+			return FSysLangs != null ? FSysLangs.Length : 0;
 		}
 
 		public TLanguages()
